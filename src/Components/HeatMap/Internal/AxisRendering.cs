@@ -2,7 +2,6 @@
 
 namespace Syncfusion.Blazor.HeatMap.Internal
 {
-    using System;
     using System.Collections.Generic;
     using System.Collections;
     using System.Linq;
@@ -61,7 +60,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             this.parent.YAxislabel = new List<string>();
             var dataSourceValue = (IEnumerable)Syncfusion.Blazor.Internal.SfBaseUtils.ChangeType(dataSource, typeof(IEnumerable));
             if (this.parent.DataSourceSettings.IsJsonData && this.parent.DataSourceSettings.XDataMapping != string.Empty && this.parent.DataSourceSettings.YDataMapping != string.Empty
-                && this.parent.DataSourceSettings.AdaptorType == AdaptorType.NoAdaptor && this.parent.YAxis.Labels == null && this.parent.XAxis.Labels == null)
+                && this.parent.DataSourceSettings.AdaptorType == AdaptorType.None && this.parent.YAxis.Labels == null && this.parent.XAxis.Labels == null)
             {
                 for (int i = 0; i < dataSourceValue.Cast<object>().ToList().Count; i++)
                 {

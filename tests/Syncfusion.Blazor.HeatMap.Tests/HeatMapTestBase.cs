@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using AngleSharp.Dom;
+using Bunit;
+
+namespace Syncfusion.Blazor.HeatMap.Tests
+{
+    /// <summary>
+    /// Renders a heatmap and plays the browser script's part: the sizes its initialize measures.
+    /// </summary>
+    public abstract class HeatMapTestBase : BunitContext
+    {
+        protected HeatMapTestBase()
+        {
+            this.JSInterop.Mode = JSRuntimeMode.Loose;
+        }
+
+        protected IRenderedComponent<SfHeatMap<T>> RenderHeatMap<T>(Action<ComponentParameterCollectionBuilder<SfHeatMap<T>>> parameters)
+        {
+            IRenderedComponent<SfHeatMap<T>> cut = this.Render(parameters);
+            cut.InvokeAsync(() => cut.Instance.CalculateSize(Size(600, 450, 450), Size(40, 16), Size(40, 16), Size(100, 20), Size(20, 16)));
+            cut.Render();
+            return cut;
+        }
+
+        protected static Dictionary<string, int> Size(int width, int height, int parentHeight = 0)
+        {
+            return new Dictionary<string, int> { ["width"] = width, ["height"] = height, ["parentHeight"] = parentHeight };
+        }
+
+        protected static List<IElement> Cells<T>(IRenderedComponent<SfHeatMap<T>> cut)
+        {
+            return cut.FindAll("[id*='_HeatMapRect_']").ToList();
+        }
+
+        protected static List<string> Texts<T>(IRenderedComponent<SfHeatMap<T>> cut, string idPart)
+        {
+            return cut.FindAll($"text[id*='{idPart}']").Select(text => text.TextContent).ToList();
+        }
+    }
+}
