@@ -64,7 +64,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             {
                 for (int i = 0; i < dataSourceValue.Cast<object>().ToList().Count; i++)
                 {
-                    var dct = (TValue)dataSourceValue.Cast<object>().ToList().ElementAt(i);
+                    var dct = dataSourceValue.Cast<object>().ToList().ElementAt(i);
                     if (dct != null)
                     {
                         var xValue = (string)Syncfusion.Blazor.Data.DataUtil.GetObject(this.parent.DataSourceSettings.XDataMapping, dct);
