@@ -709,7 +709,7 @@ namespace Syncfusion.Blazor.HeatMap
                             double oldY = 0;
                             string dimensionValue = string.Empty;
                             double endAngle = GetRadiusBypercentage(Convert.ToDouble(dataSource[i, j]), this.DataSourceMinValue, this.DataSourceMaxValue, 360, this.CellSettings.IsInversedBubbleSize);
-                            for (int k = 0; k < 2; k++)
+                            for (int k = 0; k < (endAngle == 360 ? 1 : 2); k++)
                             {
                                 if (k == 0)
                                 {
@@ -777,7 +777,7 @@ namespace Syncfusion.Blazor.HeatMap
                             Y = textY,
                             YValue = null,
                             Value = dataSource[i, j].ToString(),
-                            ID = this.ID + "_HeatMapRect_" + count.ToString(),
+                            ID = this.ID + "_HeatMapRect_" + (count - 1).ToString(),
                             XIndex = i,
                             YIndex = j,
                             XLabel = this.XAxislabel[j],
