@@ -558,7 +558,7 @@ namespace Syncfusion.Blazor.HeatMap
                 }
 
                 builder.CloseElement();
-                bool isGradientLegend = this.CompleteDataSource != null && ((this.CellSettings.BubbleType == BubbleType.Color && this.CellSettings.TileType == CellType.Bubble) || this.CellSettings.TileType == CellType.Tile) && this.PaletteSettings.Type == PaletteType.Gradient;
+                bool isGradientLegend = this.CompleteDataSource != null && this.LegendSettings.Visible && ((this.CellSettings.BubbleType == BubbleType.Color && this.CellSettings.TileType == CellType.Bubble) || this.CellSettings.TileType == CellType.Tile) && this.PaletteSettings.Type == PaletteType.Gradient;
                 if (isGradientLegend)
                 {
                     builder.OpenElement(120, "g");
@@ -663,7 +663,7 @@ namespace Syncfusion.Blazor.HeatMap
 
                     builder.CloseElement();
                 }
-                else if (this.PaletteSettings.Type == PaletteType.Fixed && this.CompleteDataSource != null)
+                else if (this.PaletteSettings.Type == PaletteType.Fixed && this.CompleteDataSource != null && this.LegendSettings.Visible)
                 {
                     this.LegendRectValues = this.HeatMapLegendModule.LegendHeightAndWidth(this.InitialClipRect);
                     builder.AddContent(173, this.HeatMapLegendModule.RenderFixedTypeLegend(this.LegendRectValues));

@@ -126,7 +126,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                 for (int colorValue = 0; colorValue < this.parent.ColorCollection.Count; colorValue++)
                 {
                     nextIndex = colorValue < this.parent.ColorCollection.Count - 1 ? nextIndex + 1 : colorValue;
-                    if (cellValue <= this.parent.ColorCollection[nextIndex].Value)
+                    if (cellValue < this.parent.ColorCollection[nextIndex].Value)
                     {
                         returnValue = this.parent.ColorCollection[colorValue].Color;
                         if (this.parent.ToggleColloctions?.Count > 0)

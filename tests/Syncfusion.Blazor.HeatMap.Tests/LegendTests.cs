@@ -1,0 +1,82 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Bunit;
+using Xunit;
+
+namespace Syncfusion.Blazor.HeatMap.Tests
+{
+    public class LegendTests : HeatMapTestBase
+    {
+        private static readonly double[,] Data = { { 10, 20 }, { 40, 45 }, { 70, 100 } };
+
+        private static void Palette(ComponentParameterCollectionBuilder<HeatMapPalettes> palettes, double value, string color)
+        {
+            palettes.AddChildContent<HeatMapPalette>(p => p.Add(c => c.Value, value).Add(c => c.Color, color));
+        }
+
+        [Fact]
+        public void GradientLegendShowsThePaletteStopsAndLabels()
+        {
+            var cut = this.RenderHeatMap<double[,]>(p => p
+                .Add(h => h.DataSource, Data)
+                .AddChildContent<HeatMapPaletteSettings>(s => s.AddChildContent<HeatMapPalettes>(palettes =>
+                {
+                    Palette(palettes, 10, "#C06C84");
+                    Palette(palettes, 55, "#6C5B7B");
+                    Palette(palettes, 100, "#355C7D");
+                }))
+                .AddChildContent<HeatMapLegendSettings>(l => l.Add(s => s.Position, LegendPosition.Bottom)));
+
+            var stops = cut.FindAll("linearGradient stop");
+            Assert.Equal(new[] { "0%", "50%", "100%" }, stops.Select(s => s.GetAttribute("offset")));
+            Assert.Equal(new[] { "#C06C84", "#6C5B7B", "#355C7D" }, stops.Select(s => s.GetAttribute("stop-color")));
+            Assert.Equal(new[] { "10", "55", "100" }, Texts(cut, "_Legend_Label"));
+            Assert.Equal("100%", cut.Find("linearGradient").GetAttribute("x2"));
+            Assert.Equal(new[] { "#355C7D", "#C06C84" }, new[] { Cells(cut)[2].GetAttribute("fill"), Cells(cut)[3].GetAttribute("fill") });
+        }
+
+        [Fact]
+        public void ClickingAFixedLegendItemTogglesItsRange()
+        {
+            var cut = this.RenderHeatMap<double[,]>(p => p
+                .Add(h => h.DataSource, Data)
+                .AddChildContent<HeatMapPaletteSettings>(s => s.Add(x => x.Type, PaletteType.Fixed).AddChildContent<HeatMapPalettes>(palettes =>
+                {
+                    Palette(palettes, 0, "#C06C84");
+                    Palette(palettes, 40, "#6C5B7B");
+                    Palette(palettes, 80, "#355C7D");
+                })));
+
+            // Drawn top row first: 20, 45, 100, then 10, 40, 70. 40 starts the second range.
+            Assert.Equal(new[] { "#C06C84", "#6C5B7B", "#355C7D", "#C06C84", "#6C5B7B", "#6C5B7B" }, Cells(cut).Select(c => c.GetAttribute("fill")));
+            var item = cut.Find("[id$='_legend_list1']");
+            var click = new HeatMapMouseEventArgs
+            {
+                ClientX = double.Parse(item.GetAttribute("x"), CultureInfo.InvariantCulture) + 5,
+                ClientY = double.Parse(item.GetAttribute("y"), CultureInfo.InvariantCulture) + 5,
+            };
+            var origin = new Dictionary<string, int> { ["left"] = 0, ["top"] = 0 };
+
+            cut.InvokeAsync(() => cut.Instance.HeatMapMouseClick(click, origin));
+            Assert.Equal(new[] { "#C06C84", "#ffffff", "#355C7D", "#C06C84", "#ffffff", "#ffffff" }, Cells(cut).Select(c => c.GetAttribute("fill")));
+            Assert.Equal("#D3D3D3", cut.Find("[id$='_legend_list1']").GetAttribute("fill"));
+
+            cut.InvokeAsync(() => cut.Instance.HeatMapMouseClick(click, origin));
+            Assert.Equal("#6C5B7B", Cells(cut)[1].GetAttribute("fill"));
+        }
+
+        [Fact]
+        public void HiddenLegendIsNotDrawnAndGivesItsRoomToTheCells()
+        {
+            var cut = this.RenderHeatMap<double[,]>(p => p
+                .Add(h => h.DataSource, Data)
+                .AddChildContent<HeatMapLegendSettings>(l => l.Add(s => s.Visible, false)));
+
+            Assert.Empty(cut.FindAll("[id*='Legend']"));
+            var last = Cells(cut).Last();
+            double right = double.Parse(last.GetAttribute("x"), CultureInfo.InvariantCulture) + double.Parse(last.GetAttribute("width"), CultureInfo.InvariantCulture);
+            Assert.Equal(590, right, 6);
+        }
+    }
+}
