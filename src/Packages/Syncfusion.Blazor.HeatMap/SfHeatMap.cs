@@ -509,6 +509,8 @@ namespace Syncfusion.Blazor.HeatMap
                                 XIndex = row,
                                 YIndex = column,
                                 DisplayText = displayText,
+                                XLabel = column < this.XAxislabel.Count ? this.XAxislabel[column] : string.Empty,
+                                YLabel = row < this.YAxislabel.Count ? this.YAxislabel[row] : string.Empty,
                             };
                             rectIndex++;
                         }
@@ -535,7 +537,7 @@ namespace Syncfusion.Blazor.HeatMap
                             double textX = this.InitialClipRect.X + (cellWidth * column) + (cellWidth / 2);
                             double textY = this.XAxis.OpposedPosition ? (this.XAxis.LabelRotation >= 45 ? this.XAxisMaxWidth : this.XAxisMaxHeight) + this.InitialClipRect.Y + (cellHeight * row) + (cellHeight / 2) : this.InitialClipRect.Y + (cellHeight * row) + (cellHeight / 2);
                             string rectValue = this.HeatMapLegendModule.FormatValue(string.Format(this.Culture, "{0}", this.CompleteDataSource[row, column]), this.CellSettings.Format);
-                            this.Opacity = this.selectedRectPosition.Count > 0 ? this.selectedRectPosition[0].ID == this.ID + "_HeatMapRectLabels_" + labelIndex.ToString() ? 1 : 0.3 : 1;
+                            this.Opacity = this.selectedRectPosition.Count > 0 ? HeatMapHelper.IsCellSelected(this.selectedRectPosition, this.ID + "_HeatMapRect_" + (labelIndex + 1).ToString()) ? 1 : 0.3 : 1;
                             string textColor = this.CellSettings.TextStyle.Color != string.Empty ? this.CellSettings.TextStyle.Color : HeatMapHelper.GetSaturatedColor(this.HeatMapPaletteModule.GetColorByValue(Convert.ToDouble(this.CompleteDataSource[row, column])));
                             textColor = this.PaletteSettings.Type == PaletteType.Fixed && this.IsScriptRendered ? this.HeatMapLegendModule.SetToggleColor(this.CompleteDataSource[row, column], textColor) : textColor;
                             builder.OpenComponent<SvgText>(106);
