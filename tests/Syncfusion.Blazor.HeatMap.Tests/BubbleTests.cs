@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Threading.Tasks;
 using Bunit;
 using Xunit;
 
@@ -40,7 +41,7 @@ namespace Syncfusion.Blazor.HeatMap.Tests
         }
 
         [Fact]
-        public void ColorBubblesTakeTheirColorFromTheMappedField()
+        public async Task ColorBubblesTakeTheirColorFromTheMappedField()
         {
             var data = new List<BubbleRecord>
             {
@@ -65,7 +66,7 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             var second = circles[1];
             var x = double.Parse(second.GetAttribute("cx"), CultureInfo.InvariantCulture);
             var y = double.Parse(second.GetAttribute("cy"), CultureInfo.InvariantCulture);
-            cut.InvokeAsync(() => cut.Instance.HeatMapMouseMove(new HeatMapMouseEventArgs { ClientX = x, ClientY = y }, new Dictionary<string, int> { ["left"] = 0, ["top"] = 0 }));
+            await cut.InvokeAsync(() => cut.Instance.HeatMapMouseMove(new HeatMapMouseEventArgs { ClientX = x, ClientY = y }, new Dictionary<string, int> { ["left"] = 0, ["top"] = 0 }));
             var rect = (RectModel)this.JSInterop.Invocations["sfBlazor.HeatMap.renderTooltip"].Last().Arguments[3];
             Assert.Equal(second.Id, rect.ID);
             Assert.Equal("B | P: 10", rect.DisplayText);

@@ -16,11 +16,18 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             this.JSInterop.Mode = JSRuntimeMode.Loose;
         }
 
-        protected IRenderedComponent<SfHeatMap<T>> RenderHeatMap<T>(Action<ComponentParameterCollectionBuilder<SfHeatMap<T>>> parameters)
+        protected IRenderedComponent<SfHeatMap<T>> RenderHeatMap<T>(Action<ComponentParameterCollectionBuilder<SfHeatMap<T>>> parameters, Action<SfHeatMap<T>> labelInterSect = null)
         {
+            var initialize = this.JSInterop.SetupVoid("sfBlazor.HeatMap.initialize", _ => true);
+            var labels = this.JSInterop.SetupVoid("sfBlazor.HeatMap.labelInterSect", _ => true);
             IRenderedComponent<SfHeatMap<T>> cut = this.Render(parameters);
-            cut.InvokeAsync(() => cut.Instance.CalculateSize(Size(600, 450, 450), Size(40, 16), Size(40, 16), Size(100, 20), Size(20, 16)));
-            cut.Render();
+            cut.InvokeAsync(() => cut.Instance.CalculateSize(Size(600, 450, 450), Size(40, 16), Size(40, 16), Size(100, 20), Size(20, 16))).Wait();
+            initialize.SetVoidResult();
+            cut.InvokeAsync(() => labelInterSect?.Invoke(cut.Instance)).Wait();
+            labels.SetVoidResult();
+
+            // Initialize ends by adding the tooltip's element and rendering.
+            cut.WaitForState(() => cut.FindAll("[id$='_tooltip']").Count > 0);
             return cut;
         }
 

@@ -1,8 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Threading.Tasks;
 using Bunit;
-using Microsoft.AspNetCore.Components;
 using Xunit;
 
 namespace Syncfusion.Blazor.HeatMap.Tests
@@ -17,7 +18,7 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             return new HeatMapMouseEventArgs { ClientX = Number("x") + (Number("width") / 2), ClientY = Number("y") + (Number("height") / 2), CtrlKey = ctrlKey };
         }
 
-        private IRenderedComponent<SfHeatMap<double[,]>> RenderWithEvents(HeatMapEvents events)
+        private IRenderedComponent<SfHeatMap<double[,]>> RenderWithEvents(Action<ComponentParameterCollectionBuilder<HeatMapEvents>> events)
         {
             return this.RenderHeatMap<double[,]>(p => p
                 .Add(h => h.DataSource, new double[,] { { 1, 2 }, { 3, 4 } })
@@ -25,31 +26,25 @@ namespace Syncfusion.Blazor.HeatMap.Tests
                 .AddChildContent<HeatMapTooltipSettings>(t => t
                     .AddChildContent<HeatMapFont>(f => f.Add(x => x.Color, "#ff0000"))
                     .AddChildContent<HeatMapTooltipBorder>(b => b.Add(x => x.Width, 2)))
-                .AddChildContent<HeatMapEvents>(e => e
-                    .Add(x => x.TooltipRendering, events.TooltipRendering)
-                    .Add(x => x.CellClicked, events.CellClicked)
-                    .Add(x => x.CellSelected, events.CellSelected))
+                .AddChildContent(events)
                 .AddChildContent<HeatMapXAxis>(a => a.Add(x => x.Labels, new[] { "A", "B" }))
                 .AddChildContent<HeatMapYAxis>(a => a.Add(y => y.Labels, new[] { "P", "Q" })));
         }
 
         [Fact]
-        public void HoveringACellShowsItsTooltipAndLeavingHidesIt()
+        public async Task HoveringACellShowsItsTooltipAndLeavingHidesIt()
         {
-            var cut = this.RenderWithEvents(new HeatMapEvents
+            var cut = this.RenderWithEvents(e => e.Add(x => x.TooltipRendering, args =>
             {
-                TooltipRendering = EventCallback.Factory.Create<TooltipEventArgs>(this, args =>
+                if (args.XLabel == "B")
                 {
-                    if (args.XLabel == "B")
-                    {
-                        args.Content = new[] { args.YLabel + " of B is " + args.Value };
-                    }
-                }),
-            });
+                    args.Content = new[] { args.YLabel + " of B is " + args.Value };
+                }
+            }));
             var cells = Cells(cut);
 
             // Drawn top row first: A|Q 2, B|Q 4, then A|P 1, B|P 3.
-            cut.InvokeAsync(() => cut.Instance.HeatMapMouseMove(Centre(cells[2]), Origin));
+            await cut.InvokeAsync(() => cut.Instance.HeatMapMouseMove(Centre(cells[2]), Origin));
             var call = this.JSInterop.Invocations["sfBlazor.HeatMap.renderTooltip"].Last();
             Assert.Equal(cut.Instance.ID + "_tooltip", call.Arguments[1]);
             Assert.Equal("A | P: 1", ((RectModel)call.Arguments[3]).DisplayText);
@@ -57,37 +52,35 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             Assert.Equal("#ff0000", ((HeatMapFont)call.Arguments[7]).Color);
             Assert.Equal(2, ((HeatMapTooltipBorder)call.Arguments[8]).Width);
 
-            cut.InvokeAsync(() => cut.Instance.HeatMapMouseMove(Centre(cells[1]), Origin));
+            await cut.InvokeAsync(() => cut.Instance.HeatMapMouseMove(Centre(cells[1]), Origin));
             Assert.Equal("Q of B is 4", ((RectModel)this.JSInterop.Invocations["sfBlazor.HeatMap.renderTooltip"].Last().Arguments[3]).DisplayText);
 
-            cut.InvokeAsync(() => cut.Instance.HeatMapMouseLeave(new HeatMapMouseEventArgs { ClientX = 1000, ClientY = 1000 }, Origin));
+            await cut.InvokeAsync(() => cut.Instance.HeatMapMouseLeave(new HeatMapMouseEventArgs { ClientX = 1000, ClientY = 1000 }, Origin));
             Assert.Single(this.JSInterop.Invocations["sfBlazor.HeatMap.fadeOut"]);
         }
 
         [Fact]
-        public void ClickingSelectsCellsAndCtrlAddsAndRemovesThem()
+        public async Task ClickingSelectsCellsAndCtrlAddsAndRemovesThem()
         {
             var clicked = new List<CellClickEventArgs>();
             var selected = new List<List<string>>();
-            var cut = this.RenderWithEvents(new HeatMapEvents
-            {
-                CellClicked = EventCallback.Factory.Create<CellClickEventArgs>(this, clicked.Add),
-                CellSelected = EventCallback.Factory.Create<SelectedEventArgs>(this, args => selected.Add(args.Data.Select(d => d.Value).ToList())),
-            });
+            var cut = this.RenderWithEvents(e => e
+                .Add(x => x.CellClicked, clicked.Add)
+                .Add(x => x.CellSelected, args => selected.Add(args.Data.Select(d => d.Value).ToList())));
 
-            void Click(int index, bool ctrlKey = false)
+            async Task Click(int index, bool ctrlKey = false)
             {
                 // The click can reach the heatmap before the move that led to it.
-                cut.InvokeAsync(() => cut.Instance.HeatMapMouseClick(Centre(Cells(cut)[index], ctrlKey), Origin));
+                await cut.InvokeAsync(() => cut.Instance.HeatMapMouseClick(Centre(Cells(cut)[index], ctrlKey), Origin));
             }
 
-            Click(1);
-            Click(2, ctrlKey: true);
+            await Click(1);
+            await Click(2, ctrlKey: true);
             Assert.Equal(new[] { "0.3", "1", "1", "0.3" }, Cells(cut).Select(c => c.GetAttribute("opacity")));
             Assert.Equal(new[] { "0.3", "1", "1", "0.3" }, cut.FindAll("text[id*='_HeatMapRectLabels_']").Select(t => t.GetAttribute("opacity")));
 
-            Click(1, ctrlKey: true);
-            Click(0);
+            await Click(1, ctrlKey: true);
+            await Click(0);
             Assert.Equal(new[] { "1", "0.3", "0.3", "0.3" }, Cells(cut).Select(c => c.GetAttribute("opacity")));
             Assert.Equal(new[] { new[] { "4" }, new[] { "4", "1" }, new[] { "1" }, new[] { "2" } }, selected.Select(s => s.ToArray()));
             Assert.Equal(new[] { 4d, 1, 4, 2 }, clicked.Select(c => c.Value));

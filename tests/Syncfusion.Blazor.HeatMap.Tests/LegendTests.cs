@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Threading.Tasks;
 using Bunit;
 using Xunit;
 
@@ -37,7 +38,7 @@ namespace Syncfusion.Blazor.HeatMap.Tests
         }
 
         [Fact]
-        public void ClickingAFixedLegendItemTogglesItsRange()
+        public async Task ClickingAFixedLegendItemTogglesItsRange()
         {
             var cut = this.RenderHeatMap<double[,]>(p => p
                 .Add(h => h.DataSource, Data)
@@ -58,11 +59,11 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             };
             var origin = new Dictionary<string, int> { ["left"] = 0, ["top"] = 0 };
 
-            cut.InvokeAsync(() => cut.Instance.HeatMapMouseClick(click, origin));
+            await cut.InvokeAsync(() => cut.Instance.HeatMapMouseClick(click, origin));
             Assert.Equal(new[] { "#C06C84", "#ffffff", "#355C7D", "#C06C84", "#ffffff", "#ffffff" }, Cells(cut).Select(c => c.GetAttribute("fill")));
             Assert.Equal("#D3D3D3", cut.Find("[id$='_legend_list1']").GetAttribute("fill"));
 
-            cut.InvokeAsync(() => cut.Instance.HeatMapMouseClick(click, origin));
+            await cut.InvokeAsync(() => cut.Instance.HeatMapMouseClick(click, origin));
             Assert.Equal("#6C5B7B", Cells(cut)[1].GetAttribute("fill"));
         }
 

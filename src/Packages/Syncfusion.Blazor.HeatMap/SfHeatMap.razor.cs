@@ -482,7 +482,7 @@ namespace Syncfusion.Blazor.HeatMap
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public async Task InterSectLabels(int CellWidth)
         {
-            object xAxisSettings = new object[] { this.XAxis.Labels, this.XAxis.TextStyle, this.YAxis.MaxLabelLength };
+            object xAxisSettings = new object[] { this.XAxis.Labels, this.XAxis.TextStyle, this.XAxis.MaxLabelLength };
             object yAxisSettings = new object[] { this.YAxis.Labels, this.YAxis.TextStyle, this.YAxis.MaxLabelLength };
             await this.InvokeMethod(
                 "sfBlazor.HeatMap.labelInterSect",
