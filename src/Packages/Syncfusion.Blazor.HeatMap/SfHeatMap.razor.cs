@@ -796,11 +796,11 @@ namespace Syncfusion.Blazor.HeatMap
         {
             if (propertyChanges.ContainsKey("Width") || propertyChanges.ContainsKey("Height"))
             {
-                this.AvailableHeight = Convert.ToInt32(PixelToNumber(this.Height));
-                this.AvailableWidth = Convert.ToInt32(PixelToNumber(this.Width));
+                this.AvailableHeight = this.Height != null ? Convert.ToInt32(PixelToNumber(this.Height)) : this.AvailableHeight;
+                this.AvailableWidth = this.Width != null ? Convert.ToInt32(PixelToNumber(this.Width)) : this.AvailableWidth;
                 if (IsRendered)
                 {
-                    this.CalculateBound();
+                    this.UpdateInitialClipRect();
                 }
 
                 this.Style = "user-select: none; position: relative; display: block; ";
@@ -1119,6 +1119,7 @@ namespace Syncfusion.Blazor.HeatMap
             {
                 this.StateHasChanged();
             });
+            await SfBaseUtils.InvokeEvent(this.Event?.Loaded, new LoadedEventArgs() { Cancel = false });
         }
 
         private Dictionary<string, object> GetRectAttr()
