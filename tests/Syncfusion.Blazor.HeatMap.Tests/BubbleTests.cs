@@ -20,11 +20,6 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             public double Male { get; set; }
         }
 
-        private static double Radius(AngleSharp.Dom.IElement circle)
-        {
-            return double.Parse(circle.GetAttribute("r"), CultureInfo.InvariantCulture);
-        }
-
         [Fact]
         public void SizeBubblesGrowWithTheirValues()
         {
@@ -33,7 +28,7 @@ namespace Syncfusion.Blazor.HeatMap.Tests
                 .AddChildContent<HeatMapCellSettings>(c => c.Add(s => s.TileType, CellType.Bubble).Add(s => s.BubbleType, BubbleType.Size)));
 
             // Drawn top row first: 50, 25, then 0, 100.
-            var radii = cut.FindAll("circle").Select(Radius).ToList();
+            var radii = cut.FindAll("circle").Select(circle => Number(circle, "r")).ToList();
             Assert.Equal(0, radii[2]);
             Assert.Equal(radii[3] / 2, radii[0], 6);
             Assert.Equal(radii[3] / 4, radii[1], 6);
@@ -59,13 +54,13 @@ namespace Syncfusion.Blazor.HeatMap.Tests
 
             var circles = cut.FindAll("circle");
             Assert.Equal(new[] { "#BEE7EE", "#4CA1AF" }, circles.Select(c => c.GetAttribute("fill")));
-            Assert.Equal(Radius(circles[0]), Radius(circles[1]));
+            Assert.Equal(Number(circles[0], "r"), Number(circles[1], "r"));
             Assert.NotNull(cut.Find("[id$='_Gradient_Legend']"));
 
             // The tooltip names the bubble under the mouse.
             var second = circles[1];
-            var x = double.Parse(second.GetAttribute("cx"), CultureInfo.InvariantCulture);
-            var y = double.Parse(second.GetAttribute("cy"), CultureInfo.InvariantCulture);
+            var x = Number(second, "cx");
+            var y = Number(second, "cy");
             await cut.InvokeAsync(() => cut.Instance.HeatMapMouseMove(new HeatMapMouseEventArgs { ClientX = x, ClientY = y }, new Dictionary<string, int> { ["left"] = 0, ["top"] = 0 }));
             var rect = (RectModel)this.JSInterop.Invocations["sfBlazor.HeatMap.renderTooltip"].Last().Arguments[3];
             Assert.Equal(second.Id, rect.ID);

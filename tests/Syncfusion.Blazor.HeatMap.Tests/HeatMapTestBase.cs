@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using AngleSharp.Dom;
 using Bunit;
@@ -39,6 +40,11 @@ namespace Syncfusion.Blazor.HeatMap.Tests
         protected static List<IElement> Cells<T>(IRenderedComponent<SfHeatMap<T>> cut)
         {
             return cut.FindAll("[id*='_HeatMapRect_']").ToList();
+        }
+
+        protected static double Number(IElement element, string attribute)
+        {
+            return double.Parse(element.GetAttribute(attribute), CultureInfo.InvariantCulture);
         }
 
         protected static List<string> Texts<T>(IRenderedComponent<SfHeatMap<T>> cut, string idPart)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Bunit;
@@ -14,8 +13,7 @@ namespace Syncfusion.Blazor.HeatMap.Tests
 
         private static HeatMapMouseEventArgs Centre(AngleSharp.Dom.IElement cell, bool ctrlKey = false)
         {
-            double Number(string name) => double.Parse(cell.GetAttribute(name), CultureInfo.InvariantCulture);
-            return new HeatMapMouseEventArgs { ClientX = Number("x") + (Number("width") / 2), ClientY = Number("y") + (Number("height") / 2), CtrlKey = ctrlKey };
+            return new HeatMapMouseEventArgs { ClientX = Number(cell, "x") + (Number(cell, "width") / 2), ClientY = Number(cell, "y") + (Number(cell, "height") / 2), CtrlKey = ctrlKey };
         }
 
         private IRenderedComponent<SfHeatMap<double[,]>> RenderWithEvents(Action<ComponentParameterCollectionBuilder<HeatMapEvents>> events)

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Bunit;
@@ -54,8 +53,8 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             var item = cut.Find("[id$='_legend_list1']");
             var click = new HeatMapMouseEventArgs
             {
-                ClientX = double.Parse(item.GetAttribute("x"), CultureInfo.InvariantCulture) + 5,
-                ClientY = double.Parse(item.GetAttribute("y"), CultureInfo.InvariantCulture) + 5,
+                ClientX = Number(item, "x") + 5,
+                ClientY = Number(item, "y") + 5,
             };
             var origin = new Dictionary<string, int> { ["left"] = 0, ["top"] = 0 };
 
@@ -76,7 +75,7 @@ namespace Syncfusion.Blazor.HeatMap.Tests
 
             Assert.Empty(cut.FindAll("[id*='Legend']"));
             var last = Cells(cut).Last();
-            double right = double.Parse(last.GetAttribute("x"), CultureInfo.InvariantCulture) + double.Parse(last.GetAttribute("width"), CultureInfo.InvariantCulture);
+            double right = Number(last, "x") + Number(last, "width");
             Assert.Equal(590, right, 6);
         }
     }

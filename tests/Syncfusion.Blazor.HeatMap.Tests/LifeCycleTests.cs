@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Bunit;
@@ -11,11 +10,6 @@ namespace Syncfusion.Blazor.HeatMap.Tests
     public class LifeCycleTests : HeatMapTestBase
     {
         private static readonly double[,] Data = { { 1, 2 }, { 3, 4 } };
-
-        private static double Number(AngleSharp.Dom.IElement element, string name)
-        {
-            return double.Parse(element.GetAttribute(name), CultureInfo.InvariantCulture);
-        }
 
         [Fact]
         public void ThemesColourTheBackgroundAndLabels()
