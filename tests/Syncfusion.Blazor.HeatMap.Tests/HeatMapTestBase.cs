@@ -4,6 +4,10 @@ using System.Globalization;
 using System.Linq;
 using AngleSharp.Dom;
 using Bunit;
+using Xunit;
+
+// The component keeps its axis labels and theme in statics shared by every heatmap, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Syncfusion.Blazor.HeatMap.Tests
 {

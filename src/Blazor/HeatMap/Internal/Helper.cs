@@ -336,20 +336,20 @@ namespace Syncfusion.Blazor.HeatMap.Internal
         /* To get date time interval */
         internal static double IncreaseDateTimeInterval(double yearValue, int interval, IntervalType incrementType, double increment)
         {
-            var startDate = new DateTimeOffset(new DateTime(1970, 1, 1).AddMilliseconds(yearValue).ToLocalTime());
+            var startDate = new DateTime(1970, 1, 1).AddMilliseconds(yearValue).ToLocalTime();
             var totalValue = Convert.ToInt32(Math.Ceiling(interval * increment));
             switch (incrementType)
             {
                 case IntervalType.Months:
-                    return startDate.AddMonths(totalValue).ToUnixTimeMilliseconds();
+                    return new DateTimeOffset(startDate.AddMonths(totalValue)).ToUnixTimeMilliseconds();
                 case IntervalType.Days:
-                    return startDate.AddDays(totalValue).ToUnixTimeMilliseconds();
+                    return new DateTimeOffset(startDate.AddDays(totalValue)).ToUnixTimeMilliseconds();
                 case IntervalType.Hours:
-                    return startDate.AddHours(totalValue).ToUnixTimeMilliseconds();
+                    return new DateTimeOffset(startDate.AddHours(totalValue)).ToUnixTimeMilliseconds();
                 case IntervalType.Minutes:
-                    return startDate.AddMinutes(totalValue).ToUnixTimeMilliseconds();
+                    return new DateTimeOffset(startDate.AddMinutes(totalValue)).ToUnixTimeMilliseconds();
                 default:
-                    return startDate.AddYears(totalValue).ToUnixTimeMilliseconds();
+                    return new DateTimeOffset(startDate.AddYears(totalValue)).ToUnixTimeMilliseconds();
             }
         }
 
