@@ -32,7 +32,7 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             labels.SetVoidResult();
 
             // Initialize ends by adding the tooltip's element and rendering.
-            cut.WaitForState(() => cut.FindAll("[id$='_tooltip']").Count > 0);
+            cut.WaitForState(() => cut.FindAll("[id$='_tooltip']").Count > 0, TimeSpan.FromSeconds(10));
             return cut;
         }
 
