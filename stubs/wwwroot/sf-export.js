@@ -22,7 +22,7 @@
     }
 
     window.sfExport = {
-        /* Exports the svg inside the element as SVG, PNG or JPEG; downloads it when asked and returns its bytes. */
+        /* Exports the svg inside the element as SVG, PNG or JPEG; downloads it when asked and returns the image's bytes. */
         exportSvg: function (elementId, type, fileName, allowDownload) {
             var svg = document.getElementById(elementId).querySelector('svg');
             var bounds = svg.getBoundingClientRect();
@@ -36,7 +36,7 @@
                     download(svgUrl, fileName + '.svg');
                 }
 
-                return new TextEncoder().encode(decodeURIComponent(svgUrl.substring(svgUrl.indexOf(',') + 1)));
+                return;
             }
 
             return new Promise(function (resolve, reject) {

@@ -61,7 +61,7 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             var second = circles[1];
             var x = Number(second, "cx");
             var y = Number(second, "cy");
-            await cut.InvokeAsync(() => cut.Instance.HeatMapMouseMove(new HeatMapMouseEventArgs { ClientX = x, ClientY = y }, new Dictionary<string, int> { ["left"] = 0, ["top"] = 0 }));
+            await cut.InvokeAsync(() => cut.Instance.HeatMapMouseMove(new HeatMapMouseEventArgs { ClientX = x, ClientY = y }, Origin));
             var rect = (RectModel)this.JSInterop.Invocations["sfBlazor.HeatMap.renderTooltip"].Last().Arguments[3];
             Assert.Equal(second.Id, rect.ID);
             Assert.Equal("B | P: 10", rect.DisplayText);

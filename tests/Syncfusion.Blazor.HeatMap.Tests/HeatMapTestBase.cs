@@ -16,6 +16,11 @@ namespace Syncfusion.Blazor.HeatMap.Tests
     /// </summary>
     public abstract class HeatMapTestBase : BunitContext
     {
+        /// <summary>
+        /// The svg's position on the page that the script sends with each mouse event.
+        /// </summary>
+        protected static readonly Dictionary<string, int> Origin = new() { ["left"] = 0, ["top"] = 0 };
+
         protected HeatMapTestBase()
         {
             this.JSInterop.Mode = JSRuntimeMode.Loose;

@@ -9,8 +9,6 @@ namespace Syncfusion.Blazor.HeatMap.Tests
 {
     public class InteractionTests : HeatMapTestBase
     {
-        private static readonly Dictionary<string, int> Origin = new() { ["left"] = 0, ["top"] = 0 };
-
         private static HeatMapMouseEventArgs Centre(AngleSharp.Dom.IElement cell, bool ctrlKey = false)
         {
             return new HeatMapMouseEventArgs { ClientX = Number(cell, "x") + (Number(cell, "width") / 2), ClientY = Number(cell, "y") + (Number(cell, "height") / 2), CtrlKey = ctrlKey };

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Bunit;
@@ -56,13 +55,12 @@ namespace Syncfusion.Blazor.HeatMap.Tests
                 ClientX = Number(item, "x") + 5,
                 ClientY = Number(item, "y") + 5,
             };
-            var origin = new Dictionary<string, int> { ["left"] = 0, ["top"] = 0 };
 
-            await cut.InvokeAsync(() => cut.Instance.HeatMapMouseClick(click, origin));
+            await cut.InvokeAsync(() => cut.Instance.HeatMapMouseClick(click, Origin));
             Assert.Equal(new[] { "#C06C84", "#ffffff", "#355C7D", "#C06C84", "#ffffff", "#ffffff" }, Cells(cut).Select(c => c.GetAttribute("fill")));
             Assert.Equal("#D3D3D3", cut.Find("[id$='_legend_list1']").GetAttribute("fill"));
 
-            await cut.InvokeAsync(() => cut.Instance.HeatMapMouseClick(click, origin));
+            await cut.InvokeAsync(() => cut.Instance.HeatMapMouseClick(click, Origin));
             Assert.Equal("#6C5B7B", Cells(cut)[1].GetAttribute("fill"));
         }
 
