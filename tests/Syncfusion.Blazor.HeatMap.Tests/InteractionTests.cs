@@ -62,7 +62,7 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             var selected = new List<List<string>>();
             var cut = this.RenderWithEvents(e => e
                 .Add(x => x.CellClicked, clicked.Add)
-                .Add(x => x.CellSelected, args => selected.Add(args.Data.Select(d => d.Value).ToList())));
+                .Add(x => x.CellSelected, args => selected.Add(args.Data.Select(d => d.XLabel + "/" + d.YLabel + "=" + d.Value).ToList())));
 
             async Task Click(int index, bool ctrlKey = false)
             {
@@ -78,7 +78,7 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             await Click(1, ctrlKey: true);
             await Click(0);
             Assert.Equal(new[] { "1", "0.3", "0.3", "0.3" }, Cells(cut).Select(c => c.GetAttribute("opacity")));
-            Assert.Equal(new[] { new[] { "4" }, new[] { "4", "1" }, new[] { "1" }, new[] { "2" } }, selected.Select(s => s.ToArray()));
+            Assert.Equal(new[] { new[] { "B/Q=4" }, new[] { "B/Q=4", "A/P=1" }, new[] { "A/P=1" }, new[] { "A/Q=2" } }, selected.Select(s => s.ToArray()));
             Assert.Equal(new[] { 4d, 1, 4, 2 }, clicked.Select(c => c.Value));
             Assert.Equal(("B", "Q"), (clicked[0].XLabel, clicked[0].YLabel));
         }

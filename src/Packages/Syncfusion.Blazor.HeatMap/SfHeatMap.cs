@@ -425,7 +425,7 @@ namespace Syncfusion.Blazor.HeatMap
                                     builder.AddAttribute(80, "x", string.Format(this.Culture, "{0}", yLabelX));
                                     builder.AddAttribute(81, "y", string.Format(this.Culture, "{0}", yLabelY));
                                     builder.AddAttribute(82, "transform", transform);
-                                    builder.AddContent(83, this.HeatMapLegendModule.FormatValue(this.YAxislabel[i], this.YAxis.LabelFormat));
+                                    builder.AddContent(83, this.HeatMapLegendModule.FormatValue(this.YAxis.EnableTrim && this.TrimmedYLabel != null ? this.TrimmedYLabel[i] : this.YAxislabel[i], this.YAxis.LabelFormat));
                                     builder.CloseElement();
                                 }
                             }
@@ -495,6 +495,8 @@ namespace Syncfusion.Blazor.HeatMap
                                 XIndex = row,
                                 YIndex = column,
                                 DisplayText = displayText,
+                                XLabel = column < this.XAxislabel.Count ? this.XAxislabel[column] : string.Empty,
+                                YLabel = row < this.YAxislabel.Count ? this.YAxislabel[row] : string.Empty,
                             });
                             this.ClonedPosition[row, column] = new RectModel()
                             {
