@@ -467,7 +467,9 @@ namespace Syncfusion.Blazor.HeatMap
                             double rectY = this.XAxis.OpposedPosition ? (this.XAxis.LabelRotation >= 45 ? this.XAxisMaxWidth : this.XAxisMaxHeight) + this.InitialClipRect.Y + (cellHeight * row) : this.InitialClipRect.Y + (cellHeight * row);
                             string fillColor = !this.CompleteDataSource[row, column].HasValue ? this.PaletteSettings.EmptyPointColor : this.HeatMapPaletteModule.GetColorByValue(Convert.ToDouble(this.CompleteDataSource[row, column]));
                             string cellValue = string.Format(this.Culture, "{0}", this.CompleteDataSource[row, column]);
-                            string displayText = (column < this.XAxislabel.Count ? this.XAxislabel[column] : string.Empty) + " | " + (row < this.YAxislabel.Count ? this.YAxislabel[row] : string.Empty) + ": " + this.HeatMapLegendModule.FormatValue(cellValue, this.CellSettings.Format);
+                            string xLabel = column < this.XAxislabel.Count ? this.XAxislabel[column] : string.Empty;
+                            string yLabel = row < this.YAxislabel.Count ? this.YAxislabel[row] : string.Empty;
+                            string displayText = xLabel + " | " + yLabel + ": " + this.HeatMapLegendModule.FormatValue(cellValue, this.CellSettings.Format);
                             this.Opacity = this.selectedRectPosition.Count > 0 ? HeatMapHelper.IsCellSelected(this.selectedRectPosition, this.ID + "_HeatMapRect_" + rectIndex.ToString()) ? 1 : 0.3 : 1;
                             builder.OpenComponent<SvgRect>(90);
                             builder.AddAttribute(91, "Id", this.ID + "_HeatMapRect_" + rectIndex.ToString());
@@ -495,8 +497,8 @@ namespace Syncfusion.Blazor.HeatMap
                                 XIndex = row,
                                 YIndex = column,
                                 DisplayText = displayText,
-                                XLabel = column < this.XAxislabel.Count ? this.XAxislabel[column] : string.Empty,
-                                YLabel = row < this.YAxislabel.Count ? this.YAxislabel[row] : string.Empty,
+                                XLabel = xLabel,
+                                YLabel = yLabel,
                             });
                             this.ClonedPosition[row, column] = new RectModel()
                             {
@@ -511,8 +513,8 @@ namespace Syncfusion.Blazor.HeatMap
                                 XIndex = row,
                                 YIndex = column,
                                 DisplayText = displayText,
-                                XLabel = column < this.XAxislabel.Count ? this.XAxislabel[column] : string.Empty,
-                                YLabel = row < this.YAxislabel.Count ? this.YAxislabel[row] : string.Empty,
+                                XLabel = xLabel,
+                                YLabel = yLabel,
                             };
                             rectIndex++;
                         }
