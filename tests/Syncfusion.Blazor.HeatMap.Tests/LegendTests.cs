@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Bunit;
@@ -14,18 +15,23 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             palettes.AddChildContent<HeatMapPalette>(p => p.Add(c => c.Value, value).Add(c => c.Color, color));
         }
 
-        [Fact]
-        public void GradientLegendShowsThePaletteStopsAndLabels()
+        private static Action<ComponentParameterCollectionBuilder<SfHeatMap<double[,]>>> Gradient(string first, string middle)
         {
-            var cut = this.RenderHeatMap<double[,]>(p => p
+            return p => p
                 .Add(h => h.DataSource, Data)
                 .AddChildContent<HeatMapPaletteSettings>(s => s.AddChildContent<HeatMapPalettes>(palettes =>
                 {
-                    Palette(palettes, 10, "#C06C84");
-                    Palette(palettes, 55, "#6C5B7B");
+                    Palette(palettes, 10, first);
+                    Palette(palettes, 55, middle);
                     Palette(palettes, 100, "#355C7D");
                 }))
-                .AddChildContent<HeatMapLegendSettings>(l => l.Add(s => s.Position, LegendPosition.Bottom)));
+                .AddChildContent<HeatMapLegendSettings>(l => l.Add(s => s.Position, LegendPosition.Bottom));
+        }
+
+        [Fact]
+        public async Task GradientLegendShowsThePaletteStopsAndLabels()
+        {
+            var cut = this.RenderHeatMap(Gradient("#C06C84", "#6C5B7B"));
 
             var stops = cut.FindAll("linearGradient stop");
             Assert.Equal(new[] { "0%", "50%", "100%" }, stops.Select(s => s.GetAttribute("offset")));
@@ -33,6 +39,17 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             Assert.Equal(new[] { "10", "55", "100" }, Texts(cut, "_Legend_Label"));
             Assert.Equal("100%", cut.Find("linearGradient").GetAttribute("x2"));
             Assert.Equal(new[] { "#355C7D", "#C06C84" }, new[] { Cells(cut)[2].GetAttribute("fill"), Cells(cut)[3].GetAttribute("fill") });
+
+            // A refresh keeps the legend's room, and labels hidden after the first render are taken away.
+            double cellsBottom = Cells(cut).Max(c => Number(c, "y") + Number(c, "height"));
+            await cut.InvokeAsync(() => cut.Instance.RefreshBound());
+            Assert.Equal(cellsBottom, Cells(cut).Max(c => Number(c, "y") + Number(c, "height")));
+            cut.FindComponent<HeatMapLegendSettings>().Render(l => l.Add(s => s.ShowLabel, false));
+            Assert.Empty(Texts(cut, "_Legend_Label"));
+
+            // Palette colours may be three-digit hex or named: 40 lies two thirds of the way from #abc to red.
+            var shortColours = this.RenderHeatMap(Gradient("#abc", "red"));
+            Assert.Equal("#E33E44", Cells(shortColours)[4].GetAttribute("fill"));
         }
 
         [Fact]

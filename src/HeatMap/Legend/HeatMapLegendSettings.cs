@@ -179,6 +179,7 @@ namespace Syncfusion.Blazor.HeatMap
             width = this.NotifyPropertyChanges("LegendSettings", this.Width, this.width);
             enableSmartLegend = this.NotifyPropertyChanges("LegendSettings", this.EnableSmartLegend, this.enableSmartLegend);
             visible = this.NotifyPropertyChanges("LegendSettings", this.Visible, this.visible);
+            showLabel = this.NotifyPropertyChanges("LegendSettings", this.ShowLabel, this.showLabel);
             if (this.IsRendered && this.PropertyChanges.Count > 0)
             {
                 await this.parent.PropertyChange(this.PropertyChanges);

@@ -409,7 +409,7 @@ namespace Syncfusion.Blazor.HeatMap
                             for (int i = 0; i < this.YAxislabel.Count; i++)
                             {
                                 double yLabelY = this.XAxis.OpposedPosition ? (this.XAxis.LabelRotation >= 45 ? this.XAxisMaxWidth : this.XAxisMaxHeight) + ((yCellHeight / 2) + this.InitialClipRect.Y) + (yCellHeight * i) : (yCellHeight / 2) + this.InitialClipRect.Y + (yCellHeight * i);
-                                string transform = this.YAxis.LabelRotation != 0 ? "rotate(" + this.YAxis.LabelRotation.ToString() + "," + yLabelX.ToString() + "," + yLabelY.ToString() + ")" : string.Empty;
+                                string transform = this.YAxis.LabelRotation != 0 ? "rotate(" + this.YAxis.LabelRotation.ToString(this.Culture) + "," + yLabelX.ToString(this.Culture) + "," + yLabelY.ToString(this.Culture) + ")" : string.Empty;
                                 string textAnchor = this.YAxis.OpposedPosition ? "start" : "end";
                                 if (i % this.YAxis.Interval == 0 && i < yLabelCount)
                                 {

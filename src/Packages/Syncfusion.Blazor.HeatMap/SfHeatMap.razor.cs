@@ -1036,7 +1036,7 @@ namespace Syncfusion.Blazor.HeatMap
         /// </summary>
         public async Task RefreshBound()
         {
-            this.CalculateBound();
+            this.UpdateInitialClipRect();
             this.StateHasChanged();
         }
 

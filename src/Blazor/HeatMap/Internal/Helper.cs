@@ -321,9 +321,9 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                 while (getTimeValue <= maxu)
                 {
                     DateTimeLabels.Add(GetLabelsFormat(axis.LabelFormat, getTimeValue));
-                    if (!DateTimeTooltipLabels.Contains((new DateTime(1970, 1, 1).AddMilliseconds(getTimeValue)).ToString("dd-MMM-yyyy")))
+                    if (!DateTimeTooltipLabels.Contains((new DateTime(1970, 1, 1).AddMilliseconds(getTimeValue)).ToLocalTime().ToString("dd-MMM-yyyy")))
                     {
-                        DateTimeTooltipLabels.Add((new DateTime(1970, 1, 1).AddMilliseconds(getTimeValue)).ToString("dd-MMM-yyyy"));
+                        DateTimeTooltipLabels.Add((new DateTime(1970, 1, 1).AddMilliseconds(getTimeValue)).ToLocalTime().ToString("dd-MMM-yyyy"));
                     }
 
                     getTimeValue = IncreaseDateTimeInterval(getTimeValue, 1, axis.IntervalType, increment);

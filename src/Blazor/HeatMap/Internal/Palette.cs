@@ -203,6 +203,11 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                         var third = values.Split(",")[2];
                         color = this.RgbToHex(Convert.ToInt32(first), Convert.ToInt32(second), Convert.ToInt32(third));
                     }
+                    else if (color.IndexOf('#') == -1 || color.Length == 4)
+                    {
+                        var rgb = System.Drawing.ColorTranslator.FromHtml(color);
+                        color = this.RgbToHex(rgb.R, rgb.G, rgb.B);
+                    }
 
                     return color;
                 }

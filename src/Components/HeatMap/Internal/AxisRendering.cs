@@ -38,7 +38,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                     double y = isXAxis ? this.parent.XAxis.OpposedPosition ? this.parent.InitialClipRect.Y :
                         this.parent.IsHorizontalGradient && this.parent.LegendSettings.Position == LegendPosition.Bottom ? this.parent.AvailableHeight - this.parent.YAxisMaxHeight - this.parent.LegendHeight :
                         this.parent.AvailableHeight - this.parent.YAxisMaxHeight : this.parent.XAxis.OpposedPosition ? this.parent.XAxisMaxHeight + ((height / 2) + this.parent.InitialClipRect.Y) + height * labelIndex : (height / 2) + this.parent.InitialClipRect.Y + height * labelIndex;
-                    double labelSize = this.parent.MeasureTextSize(this.parent.XAxislabel[labelIndex], this.parent.XAxis.TextStyle.Size).Width;
+                    double labelSize = isXAxis ? this.parent.MeasureTextSize(this.parent.XAxislabel[labelIndex], this.parent.XAxis.TextStyle.Size).Width : 0;
                     double x = isXAxis ? this.parent.YAxis.OpposedPosition ? (width / 2) + (width * labelIndex) : (this.parent.InitialClipRect.X + (labelIndex * width)) + ((width / 2) - (labelSize / 2)) : this.parent.YAxis.OpposedPosition ?
                         this.parent.InitialClipRect.Width + this.parent.InitialClipRect.X : this.parent.InitialClipRect.X - 10;
                     string text = isXAxis ? this.parent.XAxislabel[labelIndex] : this.parent.YAxislabel[labelIndex];
@@ -142,16 +142,16 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                     switch (borderMode)
                     {
                         case "Rectangle":
-                            path = !isXAxis ? "M " + x.ToString() + " " + y.ToString() + " L " + x.ToString() + " " + yAxisEndY.ToString() + " L " + xAxisEndX.ToString() + " " + yAxisEndY.ToString() + " L " + xAxisEndX.ToString() + " " + y.ToString() + " L " + x.ToString() + " " + y.ToString() : "M " + x.ToString() + " " + y.ToString() + " L " + x.ToString() + " " + yAxisEndY.ToString() + " L " + xAxisEndX.ToString() + " " + yAxisEndY.ToString() + " L " + xAxisEndX.ToString() + " " + y.ToString() + " L " + x.ToString() + " " + y.ToString();
+                            path = !isXAxis ? "M " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) : "M " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture);
                             break;
                         case "WithoutTopBorder":
-                            path = !isXAxis ? "M " + x.ToString() + " " + y.ToString() + " L " + xAxisEndX.ToString() + " " + y.ToString() + " L " + xAxisEndX.ToString() + " " + yAxisEndY.ToString() + " L " + x.ToString() + " " + yAxisEndY.ToString() + " " : "M " + x.ToString() + " " + y.ToString() + " L " + x.ToString() + " " + yAxisEndY.ToString() + " L " + xAxisEndX.ToString() + " " + yAxisEndY.ToString() + " L " + xAxisEndX.ToString() + " " + y.ToString() + " ";
+                            path = !isXAxis ? "M " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " " : "M " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " ";
                             break;
                         case "WithoutBottomBorder":
-                            path = !isXAxis ? "M " + xAxisEndX.ToString() + " " + y.ToString() + " L " + x.ToString() + " " + y.ToString() + " L " + x.ToString() + " " + yAxisEndY.ToString() + " L " + xAxisEndX.ToString() + " " + yAxisEndY.ToString() + " " : "M " + x.ToString() + " " + yAxisEndY.ToString() + " L " + x.ToString() + " " + y.ToString() + " L " + xAxisEndX.ToString() + " " + y.ToString() + " L " + xAxisEndX.ToString() + " " + yAxisEndY.ToString() + " ";
+                            path = !isXAxis ? "M " + xAxisEndX.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " " : "M " + x.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " ";
                             break;
                         case "WithoutTopandBottomBorder":
-                            path = !isXAxis ? "M " + x.ToString() + " " + y.ToString() + " L " + xAxisEndX.ToString() + " " + y.ToString() + " M " + xAxisEndX.ToString() + " " + yAxisEndY.ToString() + " L " + x.ToString() + " " + yAxisEndY.ToString() + " " : "M " + x.ToString() + " " + y.ToString() + " L " + x.ToString() + " " + yAxisEndY.ToString() + " M " + xAxisEndX.ToString() + " " + y.ToString() + " L " + xAxisEndX.ToString() + " " + yAxisEndY.ToString() + " ";
+                            path = !isXAxis ? "M " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " M " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " " : "M " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " M " + xAxisEndX.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " ";
                             break;
                         case "Brace":
                             double braceValue = 3;
@@ -161,18 +161,18 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                                 yAxisEndY = yPosition + (this.parent.XAxis.OpposedPosition ? 0 : 5);
                                 double xAxisOpenPositionX = yAxisLabelOpenPositionX - braceValue;
                                 double xAxisClosePositionX = yAxisLabelOpenPositionX + this.parent.MeasureTextSize(this.parent.XAxislabel[j], this.parent.XAxis.TextStyle.Size).Width + braceValue;
-                                path = "M " + x.ToString() + " " + y.ToString() + " L " + x.ToString() + " " + yAxisEndY.ToString()
-                                + " L " + xAxisOpenPositionX.ToString() + " " + yAxisEndY.ToString() + " M " + xAxisClosePositionX.ToString() + " " + yAxisEndY.ToString() + " L " + xAxisEndX.ToString() + " "
-                                + yAxisEndY.ToString() + " L " + xAxisEndX.ToString() + " " + y.ToString() + " ";
+                                path = "M " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture)
+                                + " L " + xAxisOpenPositionX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " M " + xAxisClosePositionX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " "
+                                + yAxisEndY.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " ";
                             }
                             else
                             {
                                 xAxisEndX = x - ((x - xAxisEndX) / 2);
-                                double yAxisOpenPositionY = xAxisLabelOpenPositionY + ((yAxisLabelOpenPositionX + (this.parent.MeasureTextSize(this.parent.XAxislabel[j], this.parent.XAxis.TextStyle.Size).Height / 2)));
-                                double yAxisClosePositionY = xAxisLabelOpenPositionY - ((yAxisLabelOpenPositionX + (this.parent.MeasureTextSize(this.parent.XAxislabel[j], this.parent.XAxis.TextStyle.Size).Height / 2)));
-                                path = "M " + x.ToString() + " " + y.ToString() + " L " + xAxisEndX.ToString() + " " + y.ToString()
-                                    + " L " + xAxisEndX.ToString() + " " + yAxisOpenPositionY.ToString() + " M " + xAxisEndX.ToString() + " " + yAxisClosePositionY.ToString()
-                                    + " L " + xAxisEndX.ToString() + " " + yAxisEndY.ToString() + " L " + x.ToString() + " " + yAxisEndY.ToString();
+                                double yAxisOpenPositionY = xAxisLabelOpenPositionY - (this.parent.MeasureTextSize(this.parent.YAxislabel[j], this.parent.YAxis.TextStyle.Size).Height / 2);
+                                double yAxisClosePositionY = xAxisLabelOpenPositionY + (this.parent.MeasureTextSize(this.parent.YAxislabel[j], this.parent.YAxis.TextStyle.Size).Height / 2);
+                                path = "M " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture)
+                                    + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisOpenPositionY.ToString(this.parent.Culture) + " M " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisClosePositionY.ToString(this.parent.Culture)
+                                    + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture);
                             }
 
                             break;
@@ -180,7 +180,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
 
                     treebuilder.OpenElement(seq++, "path");
                     Dictionary<string, object> pathAttributes = new Dictionary<string, object>
-                    { { "id", this.parent.ID }, { "fill", "transparent" }, { "stroke-width", "normal" }, { "stroke", this.parent.XAxis.Border.Color }, { "opacity", 1 }, { "stroke-dasharray", "none" }, { "d", path } };
+                    { { "id", this.parent.ID + (isXAxis ? "_XAxis_LabelBorder" : "_YAxis_LabelBorder") + j.ToString() }, { "fill", "transparent" }, { "stroke-width", "normal" }, { "stroke", isXAxis ? this.parent.XAxis.Border.Color : this.parent.YAxis.Border.Color }, { "opacity", 1 }, { "stroke-dasharray", "none" }, { "d", path } };
                     treebuilder.AddMultipleAttributes(seq++, pathAttributes);
                     treebuilder.CloseElement();
                 }
@@ -202,10 +202,10 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                 int opposedPadding = this.parent.YAxis.OpposedPosition ? 90 : -90;
                 treebuilder.OpenElement(seq++, "text");
                 Dictionary<string, object> dictionaryAttributes = new Dictionary<string, object>
-                { { "id", this.parent.ID + (isXAxis ? "_XAxisTitle" : "_YAxisTitle") }, { "font-weight", isXAxis ? this.parent.XAxis.Title.TextStyle.FontWeight : this.parent.YAxis.Title.TextStyle.FontWeight }, { "font-style", isXAxis ? this.parent.XAxis.Title.TextStyle.FontStyle : this.parent.YAxis.Title.TextStyle.FontStyle }, { "font-size", isXAxis ? this.parent.XAxis.TextStyle.Size : this.parent.YAxis.TextStyle.Size }, { "text-anchor", "middle" }, { "dominant-baseline", isXAxis || this.parent.YAxis.OpposedPosition ? "auto" : "middle" }, { "font-family", isXAxis ? this.parent.XAxis.TextStyle.FontFamily : this.parent.YAxis.TextStyle.FontFamily }, { "x",
+                { { "id", this.parent.ID + (isXAxis ? "_XAxisTitle" : "_YAxisTitle") }, { "font-weight", isXAxis ? this.parent.XAxis.Title.TextStyle.FontWeight : this.parent.YAxis.Title.TextStyle.FontWeight }, { "font-style", isXAxis ? this.parent.XAxis.Title.TextStyle.FontStyle : this.parent.YAxis.Title.TextStyle.FontStyle }, { "font-size", isXAxis ? this.parent.XAxis.Title.TextStyle.Size : this.parent.YAxis.Title.TextStyle.Size }, { "text-anchor", "middle" }, { "dominant-baseline", isXAxis || this.parent.YAxis.OpposedPosition ? "auto" : "middle" }, { "font-family", isXAxis ? this.parent.XAxis.Title.TextStyle.FontFamily : this.parent.YAxis.Title.TextStyle.FontFamily }, { "x",
                 string.Format(this.parent.Culture, "{0}", x) }, { "y",
                 string.Format(this.parent.Culture, "{0}", y) }, { "transform",
-                isXAxis ? string.Empty : "rotate(" + opposedPadding + ", " + x + "," + y + ")" } };
+                isXAxis ? string.Empty : "rotate(" + opposedPadding + ", " + x.ToString(this.parent.Culture) + "," + y.ToString(this.parent.Culture) + ")" } };
                 treebuilder.AddMultipleAttributes(seq++, dictionaryAttributes);
                 treebuilder.AddContent(seq++, isXAxis ? this.parent.XAxis.Title.Text : this.parent.YAxis.Title.Text);
                 treebuilder.CloseElement();
