@@ -411,7 +411,7 @@ namespace Syncfusion.Blazor.HeatMap
 
         internal List<Rect> LegendTextRange = new List<Rect>();
 
-        internal List<LegendToggleCollection> ToggleColloctions = new List<LegendToggleCollection>();
+        internal List<LegendToggleCollection> ToggleCollections = new List<LegendToggleCollection>();
 
         internal List<LegendToggleCollection> SelectedLegend = new List<LegendToggleCollection>();
 
@@ -676,7 +676,7 @@ namespace Syncfusion.Blazor.HeatMap
                     {
                         double x = this.InitialClipRect.X + cellWidth * j + (cellWidth / 2);
                         double y = this.InitialClipRect.Y + cellHeight * i + (cellHeight / 2);
-                        double radius = this.CellSettings.BubbleType == BubbleType.Color ? bubbleRadius : GetRadiusBypercentage(Convert.ToDouble(dataSource[i, j]), this.DataSourceMinValue, this.DataSourceMaxValue, bubbleRadius, this.CellSettings.IsInversedBubbleSize);
+                        double radius = this.CellSettings.BubbleType == BubbleType.Color ? bubbleRadius : GetRadiusByPercentage(Convert.ToDouble(dataSource[i, j]), this.DataSourceMinValue, this.DataSourceMaxValue, bubbleRadius, this.CellSettings.IsInversedBubbleSize);
                         string fillColor = this.CellSettings.BubbleType == BubbleType.Color ? this.HeatMapPaletteModule.GetColorByValue(Convert.ToDouble(dataSource[i, j])) : this.ColorCollection[0].Color;
                         if (this.CellSettings.BubbleType != BubbleType.Sector)
                         {
@@ -708,7 +708,7 @@ namespace Syncfusion.Blazor.HeatMap
                             double oldX = 0;
                             double oldY = 0;
                             string dimensionValue = string.Empty;
-                            double endAngle = GetRadiusBypercentage(Convert.ToDouble(dataSource[i, j]), this.DataSourceMinValue, this.DataSourceMaxValue, 360, this.CellSettings.IsInversedBubbleSize);
+                            double endAngle = GetRadiusByPercentage(Convert.ToDouble(dataSource[i, j]), this.DataSourceMinValue, this.DataSourceMaxValue, 360, this.CellSettings.IsInversedBubbleSize);
                             for (int k = 0; k < (endAngle == 360 ? 1 : 2); k++)
                             {
                                 if (k == 0)
@@ -764,10 +764,10 @@ namespace Syncfusion.Blazor.HeatMap
                             count++;
                         }
 
-                        string name = this.CompleteDataSource[i, j].ToString();
+                        string cellValue = this.CompleteDataSource[i, j].ToString();
                         double textX = this.InitialClipRect.X + cellWidth * j;
                         double textY = this.InitialClipRect.Y + cellHeight * i;
-                        string displayText = (j < this.XAxislabel.Count ? this.XAxislabel[j] : string.Empty) + " | " + (i < this.YAxislabel.Count ? this.YAxislabel[i] : string.Empty) + ": " + this.HeatMapLegendModule.FormatValue(name, this.CellSettings.Format);
+                        string displayText = (j < this.XAxislabel.Count ? this.XAxislabel[j] : string.Empty) + " | " + (i < this.YAxislabel.Count ? this.YAxislabel[i] : string.Empty) + ": " + this.HeatMapLegendModule.FormatValue(cellValue, this.CellSettings.Format);
                         RectModel rectSmallTile = new RectModel()
                         {
                             Width = cellWidth,
@@ -897,7 +897,7 @@ namespace Syncfusion.Blazor.HeatMap
                         }
                         else
                         {
-                            this.selectedRectPosition.Add(this.RectPosition.Find(by => by.ID == this.CurrentRect.ID));
+                            this.selectedRectPosition.Add(this.RectPosition.Find(rect => rect.ID == this.CurrentRect.ID));
                         }
 
                         SelectedEventArgs selectedEventArgs = new SelectedEventArgs()
@@ -918,16 +918,16 @@ namespace Syncfusion.Blazor.HeatMap
                     int toggleIndex = 0;
                     for (var i = 0; i < this.ColorCollection.Count; i++)
                     {
-                        double xMax = this.LegendSettings.EnableSmartLegend && this.IsHorizontalGradient ? this.LegendXCollections[i] + (this.LegendRectValues.Width / this.ToggleColloctions.Count) : this.LegendXCollections[i] + 10;
-                        double yMax = this.LegendSettings.EnableSmartLegend && this.IsHorizontalGradient ? this.LegendYCollections[i] + 10 : this.LegendYCollections[i] + (this.LegendRectValues.Height / this.ToggleColloctions.Count);
+                        double xMax = this.LegendSettings.EnableSmartLegend && this.IsHorizontalGradient ? this.LegendXCollections[i] + (this.LegendRectValues.Width / this.ToggleCollections.Count) : this.LegendXCollections[i] + 10;
+                        double yMax = this.LegendSettings.EnableSmartLegend && this.IsHorizontalGradient ? this.LegendYCollections[i] + 10 : this.LegendYCollections[i] + (this.LegendRectValues.Height / this.ToggleCollections.Count);
                         if ((e.ClientX >= this.LegendXCollections[i] && e.ClientX <= xMax && e.ClientY >= this.LegendYCollections[i] && e.ClientY <= yMax) ||
                             (e.ClientX >= this.LegendTextRange[i].X && e.ClientX <= this.LegendTextRange[i].Width + this.LegendTextRange[i].X && (e.ClientY >= this.LegendTextRange[i].Y - 5 && e.ClientY <= this.LegendTextRange[i].Height + this.LegendTextRange[i].Y - 5)))
                         {
                             toggleIndex = i;
-                            if (this.ToggleColloctions.Find(id => id.Value == this.ColorCollection[i].Value) != null)
+                            if (this.ToggleCollections.Find(toggle => toggle.Value == this.ColorCollection[i].Value) != null)
                             {
-                                int found = this.ToggleColloctions.FindIndex(or => or.Value == this.ColorCollection[i].Value);
-                                this.ToggleColloctions[toggleIndex].Visible = !this.ToggleColloctions[found].Visible;
+                                int found = this.ToggleCollections.FindIndex(toggle => toggle.Value == this.ColorCollection[i].Value);
+                                this.ToggleCollections[toggleIndex].Visible = !this.ToggleCollections[found].Visible;
                             }
 
                             this.StateHasChanged();

@@ -136,13 +136,13 @@ namespace Syncfusion.Blazor.HeatMap.Internal
         }
 
         /* To get selected cell into collection */
-        internal static List<RectModel> GetSelectedCells(RectModel currenRect, RectModel previousRect, List<RectModel> rectPosition)
+        internal static List<RectModel> GetSelectedCells(RectModel currentRect, RectModel previousRect, List<RectModel> rectPosition)
         {
             List<RectModel> selectedCollection = new List<RectModel>();
             var previousPositionX = previousRect.XIndex;
             var positionY = previousRect.YIndex;
-            var currentPositionX = currenRect.XIndex;
-            var currentPositionY = currenRect.YIndex;
+            var currentPositionX = currentRect.XIndex;
+            var currentPositionY = currentRect.YIndex;
             var pointX = currentPositionX > previousPositionX ? previousPositionX : currentPositionX;
             var pointY = currentPositionY > positionY ? positionY : currentPositionY;
             var maxX = currentPositionX > previousPositionX ? currentPositionX : previousPositionX;
@@ -175,7 +175,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
         }
 
         /* To get circle position of each cell for bubble */
-        internal static RenderFragment RenderAxisTitle(int xLength, int yLength, string idValue, double?[,] dataSource)
+        internal static RenderFragment RenderBubbleCircles(int xLength, int yLength, string idValue, double?[,] dataSource)
         {
             return treebuilder =>
             {
@@ -211,24 +211,24 @@ namespace Syncfusion.Blazor.HeatMap.Internal
         }
 
         /* To get dimension position */
-        internal static string GetDimensionValues(double sectorContibution, double rectX, double rectY, double cellRadious, double X1, double Y1, double cX, double cY, double curve)
+        internal static string GetDimensionValues(double sectorContribution, double rectX, double rectY, double cellRadius, double X1, double Y1, double cX, double cY, double curve)
         {
             var dimension = string.Empty;
-            if (sectorContibution == 0 || sectorContibution == 360)
+            if (sectorContribution == 0 || sectorContribution == 360)
             {
                 dimension = "M " + string.Format(Culture, "{0}", rectX) + " " + string.Format(Culture, "{0}", rectY) + " ";
-                dimension = dimension + "m " + string.Format(Culture, "{0}", -cellRadious) +  " 0 a " + string.Format(Culture, "{0}", cellRadious) + " " + string.Format(Culture, "{0}", cellRadious) + " 0 1 0 " + string.Format(Culture, "{0}", cellRadious * 2) + " 0 a " + string.Format(Culture, "{0}", cellRadious) + " " + string.Format(Culture, "{0}", cellRadious) + " 0 1 0 " + string.Format(Culture, "{0}", -(cellRadious * 2)) + " 0 ";
+                dimension = dimension + "m " + string.Format(Culture, "{0}", -cellRadius) +  " 0 a " + string.Format(Culture, "{0}", cellRadius) + " " + string.Format(Culture, "{0}", cellRadius) + " 0 1 0 " + string.Format(Culture, "{0}", cellRadius * 2) + " 0 a " + string.Format(Culture, "{0}", cellRadius) + " " + string.Format(Culture, "{0}", cellRadius) + " 0 1 0 " + string.Format(Culture, "{0}", -(cellRadius * 2)) + " 0 ";
             }
             else
             {
-                dimension = "M " + string.Format(Culture, "{0}", rectX) + " " + string.Format(Culture, "{0}", rectY) + " L " + string.Format(Culture, "{0}", X1) + " " + string.Format(Culture, "{0}", Y1) + " A " + string.Format(Culture, "{0}", cellRadious) + " " + string.Format(Culture, "{0}", cellRadious) + " 0 " + string.Format(Culture, "{0}", curve) + " 1 " + string.Format(Culture, "{0}", cX) + " " + string.Format(Culture, "{0}", cY) + " Z";
+                dimension = "M " + string.Format(Culture, "{0}", rectX) + " " + string.Format(Culture, "{0}", rectY) + " L " + string.Format(Culture, "{0}", X1) + " " + string.Format(Culture, "{0}", Y1) + " A " + string.Format(Culture, "{0}", cellRadius) + " " + string.Format(Culture, "{0}", cellRadius) + " 0 " + string.Format(Culture, "{0}", curve) + " 1 " + string.Format(Culture, "{0}", cX) + " " + string.Format(Culture, "{0}", cY) + " Z";
             }
 
             return dimension;
         }
 
         /* To get radius based on percentage */
-        internal static double GetRadiusBypercentage(double currentValue, double dataMin, double dataMax, double radius, bool isInverse)
+        internal static double GetRadiusByPercentage(double currentValue, double dataMin, double dataMax, double radius, bool isInverse)
         {
             var value = ((currentValue - dataMin) / (dataMax - dataMin)) * 100;
             var sectorRadius = radius * (value / 100);
@@ -298,12 +298,12 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                 var maxValue = Convert.ToDateTime(axis.Maximum);
                 DateTime minimum = minValue;
                 DateTime maximum = maxValue;
-                double minu = new DateTimeOffset(minimum).ToUnixTimeMilliseconds();
-                double maxu = new DateTimeOffset(maximum).ToUnixTimeMilliseconds();
-                var getTimeValue = minu;
+                double minimumTime = new DateTimeOffset(minimum).ToUnixTimeMilliseconds();
+                double maximumTime = new DateTimeOffset(maximum).ToUnixTimeMilliseconds();
+                var getTimeValue = minimumTime;
                 var interval = 1;
                 DateTimeAxisLabelInterval = new List<int>();
-                while (getTimeValue <= maxu)
+                while (getTimeValue <= maximumTime)
                 {
                     returnValue.Add(GetLabelsFormat(axis.LabelFormat, getTimeValue));
                     if (axis.ShowLabelOn != LabelType.None)
@@ -316,9 +316,9 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                 }
 
                 AxisLabelInterval = interval;
-                GetTotalLabelLength(minu, maxu, axis);
-                getTimeValue = minu;
-                while (getTimeValue <= maxu)
+                GetTotalLabelLength(minimumTime, maximumTime, axis);
+                getTimeValue = minimumTime;
+                while (getTimeValue <= maximumTime)
                 {
                     DateTimeLabels.Add(GetLabelsFormat(axis.LabelFormat, getTimeValue));
                     if (!DateTimeTooltipLabels.Contains((new DateTime(1970, 1, 1).AddMilliseconds(getTimeValue)).ToLocalTime().ToString("dd-MMM-yyyy")))
@@ -356,10 +356,10 @@ namespace Syncfusion.Blazor.HeatMap.Internal
         /* To calculate the interval */
         internal static int CalculateLabelInterval(double interval, HeatMapCommonAxis axis)
         {
-            DateTime _startDate = new DateTime(1970, 1, 1);
-            var year = _startDate.AddMilliseconds(interval).ToLocalTime().Year;
-            var month = _startDate.AddMilliseconds(interval).ToLocalTime().Month;
-            var date = _startDate.AddMilliseconds(interval).ToLocalTime().Day;
+            DateTime startDate = new DateTime(1970, 1, 1);
+            var year = startDate.AddMilliseconds(interval).ToLocalTime().Year;
+            var month = startDate.AddMilliseconds(interval).ToLocalTime().Month;
+            var date = startDate.AddMilliseconds(interval).ToLocalTime().Day;
             var difference = 0;
             var returnvalue = 0;
             if ((axis.ShowLabelOn == LabelType.Months) || (axis.ShowLabelOn == LabelType.Years))
@@ -389,8 +389,8 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             }
             else if (axis.ShowLabelOn == LabelType.Hours)
             {
-                _startDate = new DateTime(1970, 1, 1);
-                var hour = _startDate.AddMilliseconds(interval).Minute;
+                startDate = new DateTime(1970, 1, 1);
+                var hour = startDate.AddMilliseconds(interval).Minute;
                 returnvalue = (axis.IntervalType == IntervalType.Minutes) ? Convert.ToInt32(Math.Ceiling((60 - hour) / axis.Increment)) : 1;
             }
 

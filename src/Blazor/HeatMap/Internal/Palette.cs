@@ -44,7 +44,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                         EndValue = Convert.ToDouble(this.parent.PaletteSettings.Palette[paletteValue].EndValue),
                         Visible = true
                     };
-                    this.parent.ToggleColloctions.Add(legendToggleCollect);
+                    this.parent.ToggleCollections.Add(legendToggleCollect);
                 }
             }
             else
@@ -61,7 +61,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             if (generateCollection)
             {
                 var gradientStop = this.parent.PaletteSettings.Type == PaletteType.Gradient ? (this.parent.DataSourceMaxValue - this.parent.DataSourceMinValue) / (this.parent.ColorCollection.Count - 1) : (this.parent.DataSourceMaxValue - this.parent.DataSourceMinValue) / this.parent.ColorCollection.Count;
-                this.parent.ToggleColloctions.Clear();
+                this.parent.ToggleCollections.Clear();
                 for (int colorIndex = 0; colorIndex < this.parent.ColorCollection.Count; colorIndex++)
                 {
                     this.parent.ColorCollection[colorIndex] = new HeatMapPalette()
@@ -81,7 +81,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                         EndValue = Convert.ToDouble(this.parent.ColorCollection[colorIndex].EndValue),
                         Visible = true
                     };
-                    this.parent.ToggleColloctions.Add(legendToggleCollect);
+                    this.parent.ToggleCollections.Add(legendToggleCollect);
                 }
             }
 
@@ -129,11 +129,11 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                     if (cellValue < this.parent.ColorCollection[nextIndex].Value)
                     {
                         returnValue = this.parent.ColorCollection[colorValue].Color;
-                        if (this.parent.ToggleColloctions?.Count > 0)
+                        if (this.parent.ToggleCollections?.Count > 0)
                         {
-                            if (cellValue >= this.parent.ToggleColloctions[colorValue].Value)
+                            if (cellValue >= this.parent.ToggleCollections[colorValue].Value)
                             {
-                                returnValue = this.parent.ToggleColloctions[colorValue].Visible ? returnValue : "#ffffff";
+                                returnValue = this.parent.ToggleCollections[colorValue].Visible ? returnValue : "#ffffff";
                             }
 
                             break;
@@ -144,11 +144,11 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                     else if (cellValue >= this.parent.ColorCollection[this.parent.ColorCollection.Count - 1].Value)
                     {
                         returnValue = this.parent.ColorCollection[colorValue].Color;
-                        if (this.parent.ToggleColloctions?.Count > 0)
+                        if (this.parent.ToggleCollections?.Count > 0)
                         {
-                            if (cellValue >= this.parent.ToggleColloctions[colorValue].Value)
+                            if (cellValue >= this.parent.ToggleCollections[colorValue].Value)
                             {
-                                returnValue = this.parent.ToggleColloctions[colorValue].Visible ? returnValue : "#ffffff";
+                                returnValue = this.parent.ToggleCollections[colorValue].Visible ? returnValue : "#ffffff";
                             }
                         }
                     }

@@ -133,14 +133,14 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             {
                 int seq = 0;
                 builder.OpenComponent<HeatMapTooltipComponent>(seq++);
-                Dictionary<string, object> heatMapTootip = new Dictionary<string, object>()
+                Dictionary<string, object> heatMapTooltip = new Dictionary<string, object>()
                     {
                         { "ID", this.heatMapInstance.ID.ToString() + "_tooltip" },
                         { "Class", "ejSVGTooltip" },
                         { "Style", "pointer-events:none; position:absolute;z-index: 1" },
                     };
 
-                builder.AddMultipleAttributes(seq++, heatMapTootip);
+                builder.AddMultipleAttributes(seq++, heatMapTooltip);
                 builder.AddComponentReferenceCapture(seq++, (object ins) => { this.TemplateTooltip = (HeatMapTooltipComponent)ins; });
                 builder.CloseComponent();
             };

@@ -64,11 +64,11 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             {
                 for (int i = 0; i < dataSourceValue.Cast<object>().ToList().Count; i++)
                 {
-                    var dct = dataSourceValue.Cast<object>().ToList().ElementAt(i);
-                    if (dct != null)
+                    var record = dataSourceValue.Cast<object>().ToList().ElementAt(i);
+                    if (record != null)
                     {
-                        var xValue = (string)Syncfusion.Blazor.Data.DataUtil.GetObject(this.parent.DataSourceSettings.XDataMapping, dct);
-                        var yValue = (string)Syncfusion.Blazor.Data.DataUtil.GetObject(this.parent.DataSourceSettings.YDataMapping, dct);
+                        var xValue = (string)Syncfusion.Blazor.Data.DataUtil.GetObject(this.parent.DataSourceSettings.XDataMapping, record);
+                        var yValue = (string)Syncfusion.Blazor.Data.DataUtil.GetObject(this.parent.DataSourceSettings.YDataMapping, record);
                         if (!this.parent.XAxislabel.Contains(xValue))
                         {
                             this.parent.XAxislabel.Add(xValue);
@@ -137,8 +137,8 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                     y = isXAxis ? y : this.parent.InitialClipRect.Y + (j * cellLength);
                     yAxisEndY = isXAxis ? y + (this.parent.XAxis.LabelRotation >= 45 ? this.parent.XAxisMaxWidth + this.parent.Padding : this.parent.XAxisMaxHeight + this.parent.Padding) : y + cellLength;
                     xAxisEndX = isXAxis ? x + cellLength : x - (this.parent.YAxisMaxWidth + this.parent.Padding);
-                    double yAxisLabelOpenPositionX = this.parent.YAxis.OpposedPosition ? (cellLength / 2) + (cellLength * j) : this.parent.InitialClipRect.X + (j * cellLength) + ((cellLength / 2) - (cellLength / 2));
-                    double xAxisLabelOpenPositionY = this.parent.XAxis.OpposedPosition ? this.parent.XAxisMaxHeight + ((cellLength / 2) + this.parent.InitialClipRect.Y) + cellLength * j : (cellLength / 2) + this.parent.InitialClipRect.Y + cellLength * j;
+                    double xAxisLabelOpenPositionX = this.parent.YAxis.OpposedPosition ? (cellLength / 2) + (cellLength * j) : this.parent.InitialClipRect.X + (j * cellLength) + ((cellLength / 2) - (cellLength / 2));
+                    double yAxisLabelOpenPositionY = this.parent.XAxis.OpposedPosition ? this.parent.XAxisMaxHeight + ((cellLength / 2) + this.parent.InitialClipRect.Y) + cellLength * j : (cellLength / 2) + this.parent.InitialClipRect.Y + cellLength * j;
                     switch (borderMode)
                     {
                         case "Rectangle":
@@ -159,8 +159,8 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                             {
                                 double yPosition = y + ((yAxisEndY - y) / 2);
                                 yAxisEndY = yPosition + (this.parent.XAxis.OpposedPosition ? 0 : 5);
-                                double xAxisOpenPositionX = yAxisLabelOpenPositionX - braceValue;
-                                double xAxisClosePositionX = yAxisLabelOpenPositionX + this.parent.MeasureTextSize(this.parent.XAxislabel[j], this.parent.XAxis.TextStyle.Size).Width + braceValue;
+                                double xAxisOpenPositionX = xAxisLabelOpenPositionX - braceValue;
+                                double xAxisClosePositionX = xAxisLabelOpenPositionX + this.parent.MeasureTextSize(this.parent.XAxislabel[j], this.parent.XAxis.TextStyle.Size).Width + braceValue;
                                 path = "M " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture)
                                 + " L " + xAxisOpenPositionX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " M " + xAxisClosePositionX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " "
                                 + yAxisEndY.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " ";
@@ -168,8 +168,8 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                             else
                             {
                                 xAxisEndX = x - ((x - xAxisEndX) / 2);
-                                double yAxisOpenPositionY = xAxisLabelOpenPositionY - (this.parent.MeasureTextSize(this.parent.YAxislabel[j], this.parent.YAxis.TextStyle.Size).Height / 2);
-                                double yAxisClosePositionY = xAxisLabelOpenPositionY + (this.parent.MeasureTextSize(this.parent.YAxislabel[j], this.parent.YAxis.TextStyle.Size).Height / 2);
+                                double yAxisOpenPositionY = yAxisLabelOpenPositionY - (this.parent.MeasureTextSize(this.parent.YAxislabel[j], this.parent.YAxis.TextStyle.Size).Height / 2);
+                                double yAxisClosePositionY = yAxisLabelOpenPositionY + (this.parent.MeasureTextSize(this.parent.YAxislabel[j], this.parent.YAxis.TextStyle.Size).Height / 2);
                                 path = "M " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture)
                                     + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisOpenPositionY.ToString(this.parent.Culture) + " M " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisClosePositionY.ToString(this.parent.Culture)
                                     + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture);
@@ -199,13 +199,13 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                 double y = isXAxis ? this.parent.XAxis.OpposedPosition && this.parent.XAxis.Title.Text != string.Empty ? this.parent.InitialClipRect.Y - (this.parent.MeasureTextSize(this.parent.XAxis.Title.Text, this.parent.XAxis.Title.TextStyle.Size).Height + this.parent.Padding) :
                     this.parent.InitialClipRect.Y + this.parent.InitialClipRect.Height + (this.parent.XAxis.LabelRotation >= 45 ? this.parent.XAxisMaxWidth : this.parent.XAxisMaxHeight) + (this.parent.Padding * 2) + (titleSize / 2) : TitlePositionY();
                 int seq = 0;
-                int opposedPadding = this.parent.YAxis.OpposedPosition ? 90 : -90;
+                int rotationAngle = this.parent.YAxis.OpposedPosition ? 90 : -90;
                 treebuilder.OpenElement(seq++, "text");
                 Dictionary<string, object> dictionaryAttributes = new Dictionary<string, object>
                 { { "id", this.parent.ID + (isXAxis ? "_XAxisTitle" : "_YAxisTitle") }, { "font-weight", isXAxis ? this.parent.XAxis.Title.TextStyle.FontWeight : this.parent.YAxis.Title.TextStyle.FontWeight }, { "font-style", isXAxis ? this.parent.XAxis.Title.TextStyle.FontStyle : this.parent.YAxis.Title.TextStyle.FontStyle }, { "font-size", isXAxis ? this.parent.XAxis.Title.TextStyle.Size : this.parent.YAxis.Title.TextStyle.Size }, { "text-anchor", "middle" }, { "dominant-baseline", isXAxis || this.parent.YAxis.OpposedPosition ? "auto" : "middle" }, { "font-family", isXAxis ? this.parent.XAxis.Title.TextStyle.FontFamily : this.parent.YAxis.Title.TextStyle.FontFamily }, { "x",
                 string.Format(this.parent.Culture, "{0}", x) }, { "y",
                 string.Format(this.parent.Culture, "{0}", y) }, { "transform",
-                isXAxis ? string.Empty : "rotate(" + opposedPadding + ", " + x.ToString(this.parent.Culture) + "," + y.ToString(this.parent.Culture) + ")" } };
+                isXAxis ? string.Empty : "rotate(" + rotationAngle + ", " + x.ToString(this.parent.Culture) + "," + y.ToString(this.parent.Culture) + ")" } };
                 treebuilder.AddMultipleAttributes(seq++, dictionaryAttributes);
                 treebuilder.AddContent(seq++, isXAxis ? this.parent.XAxis.Title.Text : this.parent.YAxis.Title.Text);
                 treebuilder.CloseElement();

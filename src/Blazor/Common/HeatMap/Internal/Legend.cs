@@ -66,13 +66,13 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             legendHeight = (this.parent.PaletteSettings.Type != PaletteType.Fixed || this.parent.LegendSettings.EnableSmartLegend) ? legendHeight : Convert.ToDouble(this.parent?.ColorCollection.Count * (this.parent.Padding * 2));
             if (this.parent.PaletteSettings.Type == PaletteType.Fixed && !this.parent.LegendSettings.EnableSmartLegend && this.parent.IsHorizontalGradient)
             {
-                double totalStringWith = 0;
+                double totalStringWidth = 0;
                 for (int i = 0; i < this.parent.ColorCollection.Count; i++)
                 {
-                    totalStringWith += this.parent.MeasureTextSize(this.parent.ColorCollection[i].Value.ToString(), this.parent.LegendSettings.TextStyle.Size).Width;
+                    totalStringWidth += this.parent.MeasureTextSize(this.parent.ColorCollection[i].Value.ToString(), this.parent.LegendSettings.TextStyle.Size).Width;
                 }
 
-                legendWidth = (this.parent.ColorCollection.Count * ((this.parent.Padding * 2) + 6)) + totalStringWith;
+                legendWidth = (this.parent.ColorCollection.Count * ((this.parent.Padding * 2) + 6)) + totalStringWidth;
             }
 
             double width = (legendWidth > 0) ? legendWidth : rectValues.Width;
@@ -326,25 +326,25 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             string toggleColor = color;
             double? minvalue = 0;
             double? maxvalue = 0;
-            for (int i = 0; i < this.parent.ToggleColloctions?.Count; i++)
+            for (int i = 0; i < this.parent.ToggleCollections?.Count; i++)
             {
-                j = i < this.parent.ToggleColloctions.Count - 1 ? j + 1 : i;
-                minvalue = this.parent.ToggleColloctions[i].Value;
-                maxvalue = this.parent.ToggleColloctions[j].Value;
+                j = i < this.parent.ToggleCollections.Count - 1 ? j + 1 : i;
+                minvalue = this.parent.ToggleCollections[i].Value;
+                maxvalue = this.parent.ToggleCollections[j].Value;
 
                 if (cellValue >= minvalue && cellValue < maxvalue)
                 {
-                    toggleColor = this.parent.ToggleColloctions[i].Visible ? toggleColor : "#ffffff";
+                    toggleColor = this.parent.ToggleCollections[i].Visible ? toggleColor : "#ffffff";
                     break;
                 }
                 else if (cellValue <= minvalue && i == 0)
                 {
-                    toggleColor = this.parent.ToggleColloctions[0].Visible ? toggleColor : "#ffffff";
+                    toggleColor = this.parent.ToggleCollections[0].Visible ? toggleColor : "#ffffff";
                     break;
                 }
-                else if (cellValue >= this.parent.ToggleColloctions[this.parent.ToggleColloctions.Count - 1].Value && i == this.parent.ToggleColloctions.Count - 1)
+                else if (cellValue >= this.parent.ToggleCollections[this.parent.ToggleCollections.Count - 1].Value && i == this.parent.ToggleCollections.Count - 1)
                 {
-                    toggleColor = this.parent.ToggleColloctions[i].Visible ? toggleColor : "#ffffff";
+                    toggleColor = this.parent.ToggleCollections[i].Visible ? toggleColor : "#ffffff";
                 }
             }
 
@@ -403,12 +403,12 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                     builder.AddMultipleAttributes(count++, legendBoundsAttr);
                     builder.CloseElement();
                     builder.OpenElement(count++, "g");
-                    Dictionary<string, object> labelGroupAttr1 = new Dictionary<string, object>()
+                    Dictionary<string, object> gradientScaleGroupAttr = new Dictionary<string, object>()
                     {
                         { "id", this.parent.ID + "Heatmap_GradientScale" },
                     };
 
-                    builder.AddMultipleAttributes(count++, labelGroupAttr1);
+                    builder.AddMultipleAttributes(count++, gradientScaleGroupAttr);
                     builder.OpenElement(count++, "rect");
                     Dictionary<string, object> gradientBoundsAttr = new Dictionary<string, object>()
                     {
@@ -446,8 +446,8 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                             yPos = y + (i * 20);
                         }
 
-                        string textColor = this.parent.ToggleColloctions[i].Visible ? this.parent.HeatmapThemeStyle.LegendLabel : "#D3D3D3";
-                        string rectColor = this.parent.ToggleColloctions[i].Visible ? (this.parent.IsColorRange ? this.parent.ColorCollection[i].MinColor : this.parent.ColorCollection[i].Color) : "#D3D3D3";
+                        string textColor = this.parent.ToggleCollections[i].Visible ? this.parent.HeatmapThemeStyle.LegendLabel : "#D3D3D3";
+                        string rectColor = this.parent.ToggleCollections[i].Visible ? (this.parent.IsColorRange ? this.parent.ColorCollection[i].MinColor : this.parent.ColorCollection[i].Color) : "#D3D3D3";
                         string textContent = this.parent.ColorCollection[i].Label == string.Empty ? this.parent.ColorCollection[i].Value.ToString() : this.parent.ColorCollection[i].Label;
                         builder.OpenElement(count++, "rect");
                         Dictionary<string, object> legendColorAttr = new Dictionary<string, object>()
@@ -577,8 +577,8 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                             this.parent.SegmentCollections.Add(xPos);
                         }
 
-                        string textColor = this.parent.ToggleColloctions[i].Visible ? this.parent.HeatmapThemeStyle.LegendLabel : "#D3D3D3";
-                        string rectColor = this.parent.ToggleColloctions[i].Visible ? (this.parent.IsColorRange ? this.parent.ColorCollection[i].MinColor : this.parent.ColorCollection[i].Color) : "#D3D3D3";
+                        string textColor = this.parent.ToggleCollections[i].Visible ? this.parent.HeatmapThemeStyle.LegendLabel : "#D3D3D3";
+                        string rectColor = this.parent.ToggleCollections[i].Visible ? (this.parent.IsColorRange ? this.parent.ColorCollection[i].MinColor : this.parent.ColorCollection[i].Color) : "#D3D3D3";
                         builder.OpenElement(count++, "rect");
                         Dictionary<string, object> legendColorAttr = new Dictionary<string, object>()
                         {
@@ -601,15 +601,15 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                     if (this.parent.LegendSettings.ShowLabel)
                     {
                         builder.OpenElement(count++, "g");
-                        Dictionary<string, object> labelGroupAttr1 = new Dictionary<string, object>()
+                        Dictionary<string, object> legendLabelGroupAttr = new Dictionary<string, object>()
                         {
                             { "id", this.parent.ID + "_Heatmap_LegendLabel" },
                         };
 
-                        builder.AddMultipleAttributes(count++, labelGroupAttr1);
+                        builder.AddMultipleAttributes(count++, legendLabelGroupAttr);
                         for (int i = 0; i < this.parent.ColorCollection.Count; i++)
                         {
-                            string textColor = this.parent.ToggleColloctions[i].Visible ? this.parent.HeatmapThemeStyle.LegendLabel : "#D3D3D3";
+                            string textColor = this.parent.ToggleCollections[i].Visible ? this.parent.HeatmapThemeStyle.LegendLabel : "#D3D3D3";
                             if (!this.parent.IsHorizontalGradient)
                             {
                                 xPos = legendRect.X + this.parent.Padding + 6;
