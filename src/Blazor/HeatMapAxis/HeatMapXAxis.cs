@@ -52,10 +52,10 @@ namespace Syncfusion.Blazor.HeatMap
             opposedPosition = NotifyPropertyChanges<bool>("XOpposedPosition", this.OpposedPosition, opposedPosition);
             Inversed = NotifyPropertyChanges<bool>("XIsInversed", this.IsInversed, Inversed);
             axisLabels = NotifyPropertyChanges<string[]>("XLabels", this.Labels, axisLabels);
-            if (IsRendered && ((Dictionary<string, object>)this.PropertyChanges).Count > 0)
+            if (IsRendered && this.PropertyChanges.Count > 0)
             {
-                await parent?.PropertyChange((Dictionary<string, object>)this.PropertyChanges);
-                ((Dictionary<string, object>)this.PropertyChanges).Clear();
+                await parent?.PropertyChange(this.PropertyChanges);
+                this.PropertyChanges.Clear();
             }
         }
 

@@ -50,10 +50,10 @@ namespace Syncfusion.Blazor.HeatMap
             await base.OnParametersSetAsync();
             opposedPosition = NotifyPropertyChanges<bool>("YOpposedPosition", this.OpposedPosition, opposedPosition);
             Inversed = NotifyPropertyChanges<bool>("YIsInversed", this.IsInversed, Inversed);
-            if (IsRendered && ((Dictionary<string, object>)this.PropertyChanges).Count > 0)
+            if (IsRendered && this.PropertyChanges.Count > 0)
             {
-                await parent.PropertyChange((Dictionary<string, object>)this.PropertyChanges);
-                ((Dictionary<string, object>)this.PropertyChanges).Clear();
+                await parent.PropertyChange(this.PropertyChanges);
+                this.PropertyChanges.Clear();
             }
         }
 

@@ -252,9 +252,9 @@ namespace Syncfusion.Blazor.HeatMap
             this.yAxis = this.NotifyPropertyChanges("YLabels", this.YAxis, this.yAxis);
             this.dataSource = this.NotifyPropertyChanges("DataSource", this.DataSource, this.dataSource);
 
-            if ((this.PropertyChanges as Dictionary<string, object>)?.Count > 0 && this.IsRendered)
+            if (this.PropertyChanges.Count > 0 && this.IsRendered)
             {
-                await this.PropertyChange((Dictionary<string, object>)this.PropertyChanges);
+                await this.PropertyChange(this.PropertyChanges);
             }
         }
 
@@ -350,8 +350,7 @@ namespace Syncfusion.Blazor.HeatMap
                         {
                             double textWidth = this.MeasureTextSize(xLabels[i], this.XAxis.TextStyle.Size).Width;
                             double xLabelX = this.YAxis.OpposedPosition ? (xCellWidth / 2) + (xCellWidth * i) : this.InitialClipRect.X + (i * xCellWidth) + ((xCellWidth / 2) - (textWidth / 2));
-                            double rotation = this.XAxis.LabelRotation != 0 ? this.XAxis.LabelRotation : 0;
-                            string transform = "rotate(" + string.Format(this.Culture, "{0}", rotation) + "," + string.Format(this.Culture, "{0}", xLabelX) + "," + string.Format(this.Culture, "{0}", xLabelY) + ")";
+                            string transform = "rotate(" + string.Format(this.Culture, "{0}", this.XAxis.LabelRotation) + "," + string.Format(this.Culture, "{0}", xLabelX) + "," + string.Format(this.Culture, "{0}", xLabelY) + ")";
                             string labelText = this.HeatMapLegendModule.FormatValue(xLabels[i], this.XAxis.LabelFormat);
                             if (this.XAxis.Increment != 1 && i < xLabelCount)
                             {

@@ -640,7 +640,7 @@ namespace Syncfusion.Blazor.HeatMap
                     double width = lastRect.Width;
                     double halfWidth = this.CellSettings.Border.Width / 2;
                     isBound = (x >= boundaryRect.X + halfWidth && y >= boundaryRect.Y + halfWidth &&
-                                x <= (boundaryRect.X + (width - halfWidth)) && y <= (boundaryRect.Y + (height - halfWidth))) ? true : false;
+                                x <= (boundaryRect.X + (width - halfWidth)) && y <= (boundaryRect.Y + (height - halfWidth)));
                 }
                 else
                 {
@@ -962,7 +962,7 @@ namespace Syncfusion.Blazor.HeatMap
                     TooltipEventArgs eventArgs = new()
                     {
                         XLabel = currentRect.XLabel = currentRect.YIndex < this.XAxislabel.Count ? this.XAxislabel[currentRect.YIndex] : string.Empty,
-                        YLabel = currentRect.YLabel = currentRect.XIndex < this.YAxislabel.Count ? this.YAxislabel[(int)currentRect.XIndex] : string.Empty,
+                        YLabel = currentRect.YLabel = currentRect.XIndex < this.YAxislabel.Count ? this.YAxislabel[currentRect.XIndex] : string.Empty,
                         Value = double.Parse(currentRect.Value, CultureInfo.InvariantCulture)
                     };
                     await SfBaseUtils.InvokeEvent(this.Event?.TooltipRendering, eventArgs);

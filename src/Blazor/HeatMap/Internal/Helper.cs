@@ -161,17 +161,15 @@ namespace Syncfusion.Blazor.HeatMap.Internal
         /* To check whether is the cell is selected or not */
         internal static bool IsCellSelected(List<RectModel> selectedCells, string idValue)
         {
-            bool returnValue = false;
             for (var selectedValue = 0; selectedValue < selectedCells.Count; selectedValue++)
             {
                 if (idValue == selectedCells[selectedValue].ID)
                 {
-                    returnValue = true;
-                    return returnValue;
+                    return true;
                 }
             }
 
-            return returnValue;
+            return false;
         }
 
         /* To get circle position of each cell for bubble */
@@ -294,10 +292,8 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             }
             else
             {
-                var minValue = Convert.ToDateTime(axis.Minimum);
-                var maxValue = Convert.ToDateTime(axis.Maximum);
-                DateTime minimum = minValue;
-                DateTime maximum = maxValue;
+                DateTime minimum = Convert.ToDateTime(axis.Minimum);
+                DateTime maximum = Convert.ToDateTime(axis.Maximum);
                 double minimumTime = new DateTimeOffset(minimum).ToUnixTimeMilliseconds();
                 double maximumTime = new DateTimeOffset(maximum).ToUnixTimeMilliseconds();
                 var getTimeValue = minimumTime;

@@ -102,7 +102,6 @@ namespace Syncfusion.Blazor.HeatMap.Internal
         /* To get color based on the cell value */
         internal string GetColorByValue(double cellValue)
         {
-            RgbColor value = new RgbColor();
             string returnValue = string.Empty;
             if (this.parent.PaletteSettings.Type == PaletteType.Gradient)
             {
@@ -116,7 +115,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                 }
                 else
                 {
-                    value = this.ConvertToRGB(cellValue, this.parent.ColorCollection);
+                    RgbColor value = this.ConvertToRGB(cellValue, this.parent.ColorCollection);
                     returnValue = this.RgbToHex(value.R, value.G, value.B);
                 }
             }

@@ -135,7 +135,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                 builder.OpenComponent<HeatMapTooltipComponent>(seq++);
                 Dictionary<string, object> heatMapTooltip = new Dictionary<string, object>()
                     {
-                        { "ID", this.heatMapInstance.ID.ToString() + "_tooltip" },
+                        { "ID", this.heatMapInstance.ID + "_tooltip" },
                         { "Class", "ejSVGTooltip" },
                         { "Style", "pointer-events:none; position:absolute;z-index: 1" },
                     };

@@ -86,7 +86,6 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                 legendRect.Height = (legendHeight > 0) ? legendHeight : ((rectValues.Height != 0) ? rectValues.Height - this.parent.XAxisMaxHeight - this.parent.Padding : rectValues.Height);
                 if (this.parent.LegendSettings.Title.Text != string.Empty && this.parent.MeasureTextSize(this.parent.LegendSettings.Title.Text, this.parent.LegendSettings.Title.TextStyle.Size).Width > this.parent.LegendWidth)
                 {
-                    double textWidth = this.parent.MeasureTextSize(this.parent.LegendSettings.Title.Text, this.parent.LegendSettings.Title.TextStyle.Size).Width;
                     double textHeight = this.parent.MeasureTextSize(this.parent.LegendSettings.Title.Text, this.parent.LegendSettings.Title.TextStyle.Size).Height;
                     legendRect.Height = legendRect.Height - (textHeight + this.parent.Padding);
                     legendRect.Y = legendRect.Y + (textHeight + this.parent.Padding);
@@ -108,7 +107,6 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                 legendRect.Height = this.parent.LegendHeight;
                 if (this.parent.LegendSettings.Title.Text != string.Empty)
                 {
-                    double textWidth = this.parent.MeasureTextSize(this.parent.LegendSettings.Title.Text, this.parent.LegendSettings.Title.TextStyle.Size).Width;
                     double textHeight = this.parent.MeasureTextSize(this.parent.LegendSettings.Title.Text, this.parent.LegendSettings.Title.TextStyle.Size).Height;
                     legendRect.Height = legendRect.Height - (textHeight + this.parent.Padding);
                     legendRect.Y = legendRect.Y + (textHeight + this.parent.Padding);
@@ -694,7 +692,6 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             return builder =>
             {
                 int count = 0;
-                double width = this.parent.MeasureTextSize(this.parent.LegendSettings.Title.Text, this.parent.LegendSettings.Title.TextStyle.Size).Width;
                 double height = this.parent.MeasureTextSize(this.parent.LegendSettings.Title.Text, this.parent.LegendSettings.Title.TextStyle.Size).Height;
                 double titleX = legendRect.X;
                 double titleY = legendRect.Y;
@@ -737,7 +734,6 @@ namespace Syncfusion.Blazor.HeatMap.Internal
         internal void RenderFixedLegendTitle(Rect legendRect, RenderTreeBuilder renderTreeBuilder = null)
         {
             int count = 0;
-            double width = this.parent.MeasureTextSize(this.parent.LegendSettings.Title.Text, this.parent.LegendSettings.Title.TextStyle.Size).Width;
             double height = this.parent.MeasureTextSize(this.parent.LegendSettings.Title.Text, this.parent.LegendSettings.Title.TextStyle.Size).Height;
             double titleX = legendRect.X;
             double titleY = legendRect.Y;
