@@ -400,7 +400,7 @@ namespace Syncfusion.Blazor.HeatMap
                 {
                     if (this.YAxislabel?.Count > 0)
                     {
-                        double yLabelX = this.YAxis.OpposedPosition ? this.InitialClipRect.Width + this.Padding + this.InitialClipRect.X : this.InitialClipRect.X - 10;
+                        double yLabelX = this.YAxis.OpposedPosition ? this.InitialClipRect.Width + this.Padding + this.InitialClipRect.X : this.InitialClipRect.X - this.Padding;
                         int yLabelCount = this.YAxislabel.Count > this.YAxisCellLength ? this.YAxisCellLength : this.YAxislabel.Count;
                         double yCellHeight = this.InitialClipRect.Height / yLabelCount;
                         if (this.YAxis.ValueType != ValueType.DateTime)

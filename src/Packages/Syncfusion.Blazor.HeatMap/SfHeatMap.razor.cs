@@ -918,8 +918,8 @@ namespace Syncfusion.Blazor.HeatMap
                     int toggleIndex = 0;
                     for (var i = 0; i < this.ColorCollection.Count; i++)
                     {
-                        double xMax = this.LegendSettings.EnableSmartLegend && this.IsHorizontalGradient ? this.LegendXCollections[i] + (this.LegendRectValues.Width / this.ToggleCollections.Count) : this.LegendXCollections[i] + 10;
-                        double yMax = this.LegendSettings.EnableSmartLegend && this.IsHorizontalGradient ? this.LegendYCollections[i] + 10 : this.LegendYCollections[i] + (this.LegendRectValues.Height / this.ToggleCollections.Count);
+                        double xMax = this.LegendSettings.EnableSmartLegend && this.IsHorizontalGradient ? this.LegendXCollections[i] + (this.LegendRectValues.Width / this.ToggleCollections.Count) : this.LegendXCollections[i] + this.Padding;
+                        double yMax = this.LegendSettings.EnableSmartLegend && this.IsHorizontalGradient ? this.LegendYCollections[i] + this.Padding : this.LegendYCollections[i] + (this.LegendRectValues.Height / this.ToggleCollections.Count);
                         if ((e.ClientX >= this.LegendXCollections[i] && e.ClientX <= xMax && e.ClientY >= this.LegendYCollections[i] && e.ClientY <= yMax) ||
                             (e.ClientX >= this.LegendTextRange[i].X && e.ClientX <= this.LegendTextRange[i].Width + this.LegendTextRange[i].X && (e.ClientY >= this.LegendTextRange[i].Y - 5 && e.ClientY <= this.LegendTextRange[i].Height + this.LegendTextRange[i].Y - 5)))
                         {
@@ -1009,7 +1009,7 @@ namespace Syncfusion.Blazor.HeatMap
                 }
                 else
                 {
-                    this.LegendWidth = (2 * legendSpace) + 10 + ((this.legendTextMaxWidth > this.HeatMapLegendModule.LegendLabelMaxWidth(this.ColorCollection)) ? this.legendTextMaxWidth : Convert.ToInt32(this.HeatMapLegendModule.LegendLabelMaxWidth(this.ColorCollection)));
+                    this.LegendWidth = (2 * legendSpace) + this.Padding + ((this.legendTextMaxWidth > this.HeatMapLegendModule.LegendLabelMaxWidth(this.ColorCollection)) ? this.legendTextMaxWidth : Convert.ToInt32(this.HeatMapLegendModule.LegendLabelMaxWidth(this.ColorCollection)));
                     this.LegendWidth = (this.LegendWidth < titleWidth) ? Convert.ToInt32(titleWidth) : this.LegendWidth;
                     this.LegendHeight = (this.LegendHeight < titleHeight) ? Convert.ToInt32(titleHeight) : this.LegendHeight;
                     this.InitialClipRect.Width = this.InitialClipRect.Width - this.LegendWidth;

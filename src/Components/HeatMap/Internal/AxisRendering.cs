@@ -40,7 +40,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                         this.parent.AvailableHeight - this.parent.YAxisMaxHeight : this.parent.XAxis.OpposedPosition ? this.parent.XAxisMaxHeight + ((height / 2) + this.parent.InitialClipRect.Y) + height * labelIndex : (height / 2) + this.parent.InitialClipRect.Y + height * labelIndex;
                     double labelSize = isXAxis ? this.parent.MeasureTextSize(this.parent.XAxislabel[labelIndex], this.parent.XAxis.TextStyle.Size).Width : 0;
                     double x = isXAxis ? this.parent.YAxis.OpposedPosition ? (width / 2) + (width * labelIndex) : (this.parent.InitialClipRect.X + (labelIndex * width)) + ((width / 2) - (labelSize / 2)) : this.parent.YAxis.OpposedPosition ?
-                        this.parent.InitialClipRect.Width + this.parent.InitialClipRect.X : this.parent.InitialClipRect.X - 10;
+                        this.parent.InitialClipRect.Width + this.parent.InitialClipRect.X : this.parent.InitialClipRect.X - this.parent.Padding;
                     string text = isXAxis ? this.parent.XAxislabel[labelIndex] : this.parent.YAxislabel[labelIndex];
                     string xOrY = isXAxis ? "_XAxis_Label" : "_YAxis_Label";
                     treebuilder.OpenElement(sequence++, "text");
