@@ -168,8 +168,9 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                             else
                             {
                                 xAxisEndX = x - ((x - xAxisEndX) / 2);
-                                double yAxisOpenPositionY = yAxisLabelOpenPositionY - (this.parent.MeasureTextSize(this.parent.YAxislabel[j], this.parent.YAxis.TextStyle.Size).Height / 2);
-                                double yAxisClosePositionY = yAxisLabelOpenPositionY + (this.parent.MeasureTextSize(this.parent.YAxislabel[j], this.parent.YAxis.TextStyle.Size).Height / 2);
+                                double labelHalfHeight = this.parent.MeasureTextSize(this.parent.YAxislabel[j], this.parent.YAxis.TextStyle.Size).Height / 2;
+                                double yAxisOpenPositionY = yAxisLabelOpenPositionY - labelHalfHeight;
+                                double yAxisClosePositionY = yAxisLabelOpenPositionY + labelHalfHeight;
                                 path = "M " + x.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture) + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + y.ToString(this.parent.Culture)
                                     + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisOpenPositionY.ToString(this.parent.Culture) + " M " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisClosePositionY.ToString(this.parent.Culture)
                                     + " L " + xAxisEndX.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture) + " L " + x.ToString(this.parent.Culture) + " " + yAxisEndY.ToString(this.parent.Culture);
