@@ -9,12 +9,12 @@ namespace Syncfusion.Blazor.HeatMap.Tests
         [Fact]
         public void TwoDimensionalArrayDrawsATilePerValueWithLabelsInOrder()
         {
-            // Indexed [x, y]: X "A" holds 1 (Y "P") and 2 (Y "Q").
+            // Indexed [x, y]: X "A" holds 1 (Y "P") and 2 (Y "Q"). The label "D" has no column and is not drawn.
             object[,] data = { { 1, 2 }, { null, 4 }, { 5, 9 } };
             var cut = this.RenderHeatMap<object[,]>(p => p
                 .Add(h => h.DataSource, data)
                 .AddChildContent<HeatMapTitleSettings>(t => t.Add(s => s.Text, "Sales"))
-                .AddChildContent<HeatMapXAxis>(a => a.Add(x => x.Labels, new[] { "A", "B", "C" }))
+                .AddChildContent<HeatMapXAxis>(a => a.Add(x => x.Labels, new[] { "A", "B", "C", "D" }))
                 .AddChildContent<HeatMapYAxis>(a => a.Add(y => y.Labels, new[] { "P", "Q" })));
 
             var cells = Cells(cut);

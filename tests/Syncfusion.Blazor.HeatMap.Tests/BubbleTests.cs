@@ -33,6 +33,12 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             Assert.Equal(radii[3] / 2, radii[0], 6);
             Assert.Equal(radii[3] / 4, radii[1], 6);
             Assert.Single(cut.FindAll("circle").Select(c => c.GetAttribute("fill")).Distinct());
+
+            // When every value is the same, each one is the largest.
+            var flat = this.RenderHeatMap<double[,]>(p => p
+                .Add(h => h.DataSource, new double[,] { { 5, 5 }, { 5, 5 } })
+                .AddChildContent<HeatMapCellSettings>(c => c.Add(s => s.TileType, CellType.Bubble).Add(s => s.BubbleType, BubbleType.Size)));
+            Assert.All(flat.FindAll("circle"), circle => Assert.Equal(radii[3], Number(circle, "r"), 6));
         }
 
         [Fact]
@@ -87,6 +93,13 @@ namespace Syncfusion.Blazor.HeatMap.Tests
 
             // The largest value fills its whole circle: nothing is left unfilled over it.
             Assert.Equal(3, cut.FindAll("path[id*='_HeatMapRect_Unfilled']").Count);
+
+            // When every value is the same, each one fills its circle.
+            var flat = this.RenderHeatMap<double[,]>(p => p
+                .Add(h => h.DataSource, new double[,] { { 5, 5 }, { 5, 5 } })
+                .AddChildContent<HeatMapCellSettings>(c => c.Add(s => s.TileType, CellType.Bubble).Add(s => s.BubbleType, BubbleType.Sector)));
+            Assert.Equal(4, flat.FindAll("path[id*='_HeatMapRect_']").Count);
+            Assert.Empty(flat.FindAll("path[id*='_HeatMapRect_Unfilled']"));
         }
     }
 }

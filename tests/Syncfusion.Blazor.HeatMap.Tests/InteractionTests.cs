@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Bunit;
@@ -53,6 +54,51 @@ namespace Syncfusion.Blazor.HeatMap.Tests
 
             await cut.InvokeAsync(() => cut.Instance.HeatMapMouseLeave(new HeatMapMouseEventArgs { ClientX = 1000, ClientY = 1000 }, Origin));
             Assert.Single(this.JSInterop.Invocations["sfBlazor.HeatMap.fadeOut"]);
+
+            // Leaving across the left edge of a heatmap placed 100px from the page's left hides it too.
+            var placed = new Dictionary<string, int> { ["left"] = 100, ["top"] = 0 };
+            await cut.InvokeAsync(() => cut.Instance.HeatMapMouseLeave(new HeatMapMouseEventArgs { ClientX = 99, ClientY = Centre(cells[0]).ClientY }, placed));
+            Assert.Equal(2, this.JSInterop.Invocations["sfBlazor.HeatMap.fadeOut"].Count);
+
+            // The gap that a thick border leaves between two cells belongs to neither.
+            var bordered = this.RenderHeatMap<double[,]>(p => p
+                .Add(h => h.DataSource, new double[,] { { 1, 2 }, { 3, 4 } })
+                .AddChildContent<HeatMapCellSettings>(c => c.AddChildContent<HeatMapCellBorder>(b => b.Add(x => x.Width, 10))));
+            int shown = this.JSInterop.Invocations["sfBlazor.HeatMap.renderTooltip"].Count;
+            var first = Cells(bordered)[0];
+            var gap = new HeatMapMouseEventArgs { ClientX = Number(first, "x") + Number(first, "width") + 1, ClientY = Centre(first).ClientY };
+            await bordered.InvokeAsync(() => bordered.Instance.HeatMapMouseMove(gap, Origin));
+            Assert.Equal(shown, this.JSInterop.Invocations["sfBlazor.HeatMap.renderTooltip"].Count);
+        }
+
+        [Fact]
+        public async Task FractionalValuesReachTheEventsInACommaDecimalCulture()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var values = new List<double>();
+                HeatMapMouseEventArgs top = null;
+                foreach (CellType type in new[] { CellType.Tile, CellType.Bubble })
+                {
+                    var cut = this.RenderHeatMap<double[,]>(p => p
+                        .Add(h => h.DataSource, new double[,] { { 1.5, 2.25 } })
+                        .AddChildContent<HeatMapCellSettings>(c => c.Add(s => s.TileType, type))
+                        .AddChildContent<HeatMapEvents>(e => e.Add(x => x.TooltipRendering, args => values.Add(args.Value)).Add(x => x.CellClicked, args => values.Add(args.Value))));
+
+                    // The bubbles lie in the tiles' places; the top one holds 2.25.
+                    top ??= Centre(Cells(cut)[0]);
+                    await cut.InvokeAsync(() => cut.Instance.HeatMapMouseMove(top, Origin));
+                    await cut.InvokeAsync(() => cut.Instance.HeatMapMouseClick(top, Origin));
+                }
+
+                Assert.Equal(new[] { 2.25, 2.25, 2.25, 2.25 }, values);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Bunit;
@@ -25,7 +26,7 @@ namespace Syncfusion.Blazor.HeatMap.Tests
                     Palette(palettes, 55, middle);
                     Palette(palettes, 100, "#355C7D");
                 }))
-                .AddChildContent<HeatMapLegendSettings>(l => l.Add(s => s.Position, LegendPosition.Bottom));
+                .AddChildContent<HeatMapLegendSettings>(l => l.Add(s => s.Position, LegendPosition.Bottom).AddChildContent<HeatMapLegendTitle>(t => t.Add(x => x.Text, "Sales")));
         }
 
         [Fact]
@@ -40,6 +41,11 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             Assert.Equal("100%", cut.Find("linearGradient").GetAttribute("x2"));
             Assert.Equal(new[] { "#355C7D", "#C06C84" }, new[] { Cells(cut)[2].GetAttribute("fill"), Cells(cut)[3].GetAttribute("fill") });
 
+            // The title starts at the middle of the legend, and the legend is clipped to its bounds.
+            var bound = cut.Find("[id$='_LegendBound']");
+            Assert.Equal(Number(bound, "x") + (Number(bound, "width") / 2), Number(cut.Find("[id$='_legendTitle']"), "x"), 6);
+            Assert.Equal("clip-path:url(#" + cut.Instance.ID + "_clipPath)", cut.Find("[id$=' _Heatmap_Legend']").GetAttribute("style"));
+
             // A refresh keeps the legend's room, and labels hidden after the first render are taken away.
             double cellsBottom = Cells(cut).Max(c => Number(c, "y") + Number(c, "height"));
             await cut.InvokeAsync(() => cut.Instance.RefreshBound());
@@ -47,9 +53,51 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             cut.FindComponent<HeatMapLegendSettings>().Render(l => l.Add(s => s.ShowLabel, false));
             Assert.Empty(Texts(cut, "_Legend_Label"));
 
-            // Palette colours may be three-digit hex or named: 40 lies two thirds of the way from #abc to red.
+            // Palette colours may be three-digit hex, named or rgba(): 40 lies two thirds of the way from #abc to red.
             var shortColours = this.RenderHeatMap(Gradient("#abc", "red"));
             Assert.Equal("#E33E44", Cells(shortColours)[4].GetAttribute("fill"));
+            var rgba = this.RenderHeatMap(Gradient("rgba(170, 187, 204, 0.5)", "red"));
+            Assert.Equal("#E33E44", Cells(rgba)[4].GetAttribute("fill"));
+        }
+
+        [Fact]
+        public async Task PaletteValuesLeftOutAreSpreadOverTheData()
+        {
+            // Only the last palette entry has a value, so all of them are spread from the data's minimum to its maximum.
+            var partial = this.RenderHeatMap<double[,]>(p => p
+                .Add(h => h.DataSource, Data)
+                .AddChildContent<HeatMapPaletteSettings>(s => s.AddChildContent<HeatMapPalettes>(palettes =>
+                {
+                    palettes.AddChildContent<HeatMapPalette>(c => c.Add(x => x.Color, "#C06C84"));
+                    palettes.AddChildContent<HeatMapPalette>(c => c.Add(x => x.Color, "#6C5B7B"));
+                    Palette(palettes, 80, "#355C7D");
+                })));
+            Assert.Equal(new[] { "10", "55", "100" }, Texts(partial, "_Legend_Label"));
+            Assert.Equal(new[] { "#355C7D", "#C06C84" }, new[] { Cells(partial)[2].GetAttribute("fill"), Cells(partial)[3].GetAttribute("fill") });
+
+            // When every value is the same, the stops, the labels and the hovered cell's pointer all sit at the legend's start.
+            var flat = this.RenderHeatMap<double[,]>(p => p.Add(h => h.DataSource, new double[,] { { 5, 5 }, { 5, 5 } }));
+            Assert.All(flat.FindAll("linearGradient stop"), stop => Assert.Equal("0%", stop.GetAttribute("offset")));
+            double top = Number(flat.Find("[id$='_LegendBound']"), "y");
+            Assert.All(flat.FindAll("text[id*='_Legend_Label']"), label => Assert.Equal(top, Number(label, "y")));
+            var cell = Cells(flat)[0];
+            await flat.InvokeAsync(() => flat.Instance.HeatMapMouseMove(new HeatMapMouseEventArgs { ClientX = Number(cell, "x") + 1, ClientY = Number(cell, "y") + 1 }, Origin));
+            Assert.Equal(top, double.Parse(flat.Find("path[id$='_Gradient_Pointer']").GetAttribute("d").Split(' ')[2], CultureInfo.InvariantCulture));
+        }
+
+        [Fact]
+        public void CellLabelsContrastWithShortHexAndRgbaColours()
+        {
+            var cut = this.RenderHeatMap<double[,]>(p => p
+                .Add(h => h.DataSource, Data)
+                .AddChildContent<HeatMapPaletteSettings>(s => s.Add(x => x.Type, PaletteType.Fixed).AddChildContent<HeatMapPalettes>(palettes =>
+                {
+                    Palette(palettes, 0, "#ff0");
+                    Palette(palettes, 50, "rgba(0, 0, 128, 0.5)");
+                })));
+
+            // Drawn top row first: 20, 45, 100, then 10, 40, 70.
+            Assert.Equal(new[] { "black", "black", "white", "black", "black", "white" }, cut.FindAll("text[id*='_HeatMapRectLabels_']").Select(t => t.GetAttribute("fill")));
         }
 
         [Fact]

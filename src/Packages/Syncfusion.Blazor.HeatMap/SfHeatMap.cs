@@ -248,7 +248,7 @@ namespace Syncfusion.Blazor.HeatMap
             this.allowSelection = this.NotifyPropertyChanges("AllowSelection", this.AllowSelection, this.allowSelection);
             this.width = this.NotifyPropertyChanges("Width", this.Width, this.width);
             this.height = this.NotifyPropertyChanges("Height", this.Height, this.height);
-            this.NotifyPropertyChanges("XLabels", this.XAxis, this.xAxis);
+            this.xAxis = this.NotifyPropertyChanges("XLabels", this.XAxis, this.xAxis);
             this.yAxis = this.NotifyPropertyChanges("YLabels", this.YAxis, this.yAxis);
             this.dataSource = this.NotifyPropertyChanges("DataSource", this.DataSource, this.dataSource);
 
@@ -357,7 +357,7 @@ namespace Syncfusion.Blazor.HeatMap
                                 labelText = (i * this.XAxis.Increment).ToString(this.Culture);
                             }
 
-                            if (i % this.XAxis.Interval == 0)
+                            if (i % this.XAxis.Interval == 0 && i < xLabelCount)
                             {
                                 builder.OpenElement(52, "text");
                                 builder.AddAttribute(53, "id", this.ID + "_XAxis_Label" + i.ToString());
@@ -568,7 +568,7 @@ namespace Syncfusion.Blazor.HeatMap
                 {
                     builder.OpenElement(120, "g");
                     builder.AddAttribute(121, "id", this.ID + " _Heatmap_Legend");
-                    builder.AddAttribute(122, "style", "clip-path:url(#" + this.ID + "_clipPath");
+                    builder.AddAttribute(122, "style", "clip-path:url(#" + this.ID + "_clipPath)");
                     if (this.InitialClipRect != null)
                     {
                         this.LegendRectValues = this.HeatMapLegendModule.LegendHeightAndWidth(this.InitialClipRect);

@@ -510,6 +510,8 @@ namespace Syncfusion.Blazor.HeatMap
         [EditorBrowsable(EditorBrowsableState.Never)]
         public async Task HeatMapMouseLeave(HeatMapMouseEventArgs e, Dictionary<string, int> elementSize)
         {
+            e.ClientX = e.ClientX - elementSize["left"];
+            e.ClientY = e.ClientY - elementSize["top"];
             if (!this.IsHeatMapBoundary(e.ClientX, e.ClientY))
             {
                 await JSRuntime.InvokeVoidAsync("sfBlazor.HeatMap.fadeOut", new object[] { this.Element });
@@ -533,7 +535,7 @@ namespace Syncfusion.Blazor.HeatMap
             if (this.XAxis.Title.Text != string.Empty)
             {
                 this.InitialClipRect.Height -= this.MeasureTextSize(this.XAxis.Title.Text, this.XAxis.Title.TextStyle.Size).Height + this.Padding;
-                this.InitialClipRect.Y = this.XAxis.OpposedPosition ? this.InitialClipRect.Y + this.MeasureTextSize(this.YAxis.Title.Text, this.YAxis.Title.TextStyle.Size).Height + this.Padding : this.InitialClipRect.Y;
+                this.InitialClipRect.Y = this.XAxis.OpposedPosition ? this.InitialClipRect.Y + this.MeasureTextSize(this.XAxis.Title.Text, this.XAxis.Title.TextStyle.Size).Height + this.Padding : this.InitialClipRect.Y;
             }
 
             if (this.YAxis.Title.Text != string.Empty)
@@ -633,7 +635,7 @@ namespace Syncfusion.Blazor.HeatMap
             {
                 RectModel firstRect = this.RectPosition[0];
                 RectModel lastRect = this.RectPosition[this.RectPosition.Count() - 1];
-                if (1 > tolerance && x >= firstRect.X && y >= firstRect.Y && x <= lastRect.X + lastRect.Width && y <= lastRect.Y + lastRect.Height && this.CellSettings.TileType == CellType.Tile)
+                if (this.CellSettings.Border.Width > tolerance && x >= firstRect.X && y >= firstRect.Y && x <= lastRect.X + lastRect.Width && y <= lastRect.Y + lastRect.Height && this.CellSettings.TileType == CellType.Tile)
                 {
                     RectModel boundaryRect = this.GetCurrentRect(x, y);
                     double height = lastRect.Height;
@@ -776,7 +778,7 @@ namespace Syncfusion.Blazor.HeatMap
                             X = textX,
                             Y = textY,
                             YValue = null,
-                            Value = dataSource[i, j].ToString(),
+                            Value = string.Format(this.Culture, "{0}", dataSource[i, j]),
                             ID = this.ID + "_HeatMapRect_" + (count - 1).ToString(),
                             XIndex = i,
                             YIndex = j,
@@ -873,7 +875,7 @@ namespace Syncfusion.Blazor.HeatMap
                         Cancel = false,
                         X = Convert.ToString(args.X),
                         Y = Convert.ToString(args.Y),
-                        Value = Convert.ToDouble(args.Value),
+                        Value = Convert.ToDouble(args.Value, this.Culture),
                         XLabel = Convert.ToString(args.XLabel),
                         YLabel = Convert.ToString(args.YLabel),
                         YValue = Convert.ToString(args.YLabel),

@@ -186,7 +186,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                         treebuilder.OpenElement(seq++, "circle");
                         Dictionary<string, object> circleId = new Dictionary<string, object>()
                             {
-                                { "id", idValue + "_HeatMapRect_" + xIndex.ToString() },
+                                { "id", idValue + "_HeatMapRect_" + row.ToString() },
                             };
                         treebuilder.AddMultipleAttributes(seq++, circleId);
                         treebuilder.CloseElement();
@@ -228,7 +228,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
         /* To get radius based on percentage */
         internal static double GetRadiusByPercentage(double currentValue, double dataMin, double dataMax, double radius, bool isInverse)
         {
-            var value = ((currentValue - dataMin) / (dataMax - dataMin)) * 100;
+            var value = dataMax == dataMin ? 100 : ((currentValue - dataMin) / (dataMax - dataMin)) * 100;
             var sectorRadius = radius * (value / 100);
             return sectorRadius;
         }
@@ -239,7 +239,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             var myColor = color;
             if (myColor.IndexOf("rgb") != -1)
             {
-                var values = myColor.Substring(3).Substring(1).Split(")")[0];
+                var values = myColor.Substring(myColor.IndexOf('(') + 1).Split(")")[0];
                 var first = values.Split(",")[0];
                 var second = values.Split(",")[1];
                 var third = values.Split(",")[2];
@@ -249,6 +249,11 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             if (myColor.IndexOf('#') != -1)
             {
                 myColor = myColor.Replace("#", string.Empty);
+            }
+
+            if (myColor.Length == 3)
+            {
+                myColor = string.Concat(myColor[0], myColor[0], myColor[1], myColor[1], myColor[2], myColor[2]);
             }
 
             var r = 0;
@@ -369,6 +374,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                     if (axis.ShowLabelOn == LabelType.Years)
                     {
                         difference = year % 4 == 0 ? 366 : 365;
+                        date = startDate.AddMilliseconds(interval).ToLocalTime().DayOfYear;
                     }
                     else
                     {

@@ -35,7 +35,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             {
                 for (int paletteValue = 0; paletteValue < this.parent.PaletteSettings.Palette.Count; paletteValue++)
                 {
-                    generateCollection = !this.parent.PaletteSettings.Palette[paletteValue].Value.HasValue;
+                    generateCollection = generateCollection || !this.parent.PaletteSettings.Palette[paletteValue].Value.HasValue;
                     this.parent.ColorCollection.Add(this.parent.PaletteSettings.Palette[paletteValue]);
                     var legendToggleCollect = new LegendToggleCollection()
                     {
@@ -94,7 +94,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
         {
             var offset = colorcollection[indexValue].Value - this.parent.DataSourceMinValue;
             var range = this.parent.DataSourceMaxValue - this.parent.DataSourceMinValue;
-            var ratio = offset / range;
+            var ratio = range == 0 ? 0 : offset / range;
             var percentage = 100;
             return string.Format(this.parent.Culture, "{0}", ratio * percentage);
         }
@@ -196,7 +196,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                     color = ColorCollections[legendValue].Color;
                     if (color.IndexOf("rgb") != -1)
                     {
-                        var values = color.Substring(3).Substring(1).Split(")")[0];
+                        var values = color.Substring(color.IndexOf('(') + 1).Split(")")[0];
                         var first = values.Split(",")[0];
                         var second = values.Split(",")[1];
                         var third = values.Split(",")[2];

@@ -154,7 +154,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                 {
                     anchor = this.parent.IsHorizontalGradient ? "hanging" : (i == 0) ? "hanging" : (i == colorCollection.Count - 1) ? "start" : "middle";
                     direction = this.parent.IsHorizontalGradient ? (i == 0) ? "start" : "middle" : "start";
-                    labelWidth = ((Convert.ToDouble(colorCollection[i].Value) - this.legendMin) / (this.legendMax - this.legendMin)) * 100;
+                    labelWidth = this.legendMax == this.legendMin ? 0 : ((Convert.ToDouble(colorCollection[i].Value) - this.legendMin) / (this.legendMax - this.legendMin)) * 100;
                     originalWidth = legendRect.Height / 100;
                     if (this.parent.IsHorizontalGradient)
                     {
@@ -292,7 +292,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             double width;
             if (!this.parent.IsHorizontalGradient)
             {
-                width = (rect.Height / 100) * ((cellValue - this.legendMin) / (this.legendMax - this.legendMin)) * 100;
+                width = this.legendMax == this.legendMin ? 0 : (rect.Height / 100) * ((cellValue - this.legendMin) / (this.legendMax - this.legendMin)) * 100;
                 startX = rect.X - 1;
                 startY = rect.Y + width;
                 pathX1 = pathX2 = rect.X - 8;
@@ -301,7 +301,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
             }
             else
             {
-                width = (rect.Width / 100) * ((cellValue - this.legendMin) / (this.legendMax - this.legendMin)) * 100;
+                width = this.legendMax == this.legendMin ? 0 : (rect.Width / 100) * ((cellValue - this.legendMin) / (this.legendMax - this.legendMin)) * 100;
                 startX = rect.X + width;
                 startY = rect.Y + this.parent.Padding;
                 pathX1 = rect.X - 5 + width;
@@ -702,7 +702,7 @@ namespace Syncfusion.Blazor.HeatMap.Internal
                 else
                 {
                     titleY = (legendRect.Y - (height + this.parent.Padding) / 2);
-                    titleX = (legendRect.X + legendRect.Width) / 2;
+                    titleX = legendRect.X + (legendRect.Width / 2);
                 }
 
                 builder.OpenElement(count++, "text");
