@@ -1,6 +1,7 @@
 // Stand-in for the maker's Syncfusion.Blazor package: the base class of every component here.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
@@ -46,11 +47,11 @@ namespace Syncfusion.Blazor
         protected List<ScriptModules> DependentScripts { get; set; } = new List<ScriptModules>();
 
         /// <summary>
-        /// Records a changed value under its name and returns the new value.
+        /// Records a changed value under its name and returns the new value. Two arrays with the same items in the same order are unchanged.
         /// </summary>
         protected T NotifyPropertyChanges<T>(string propertyName, T publicValue, T privateValue)
         {
-            if (!EqualityComparer<T>.Default.Equals(publicValue, privateValue))
+            if (!EqualityComparer<T>.Default.Equals(publicValue, privateValue) && !(publicValue is object[] newItems && privateValue is object[] oldItems && newItems.SequenceEqual(oldItems)))
             {
                 this.PropertyChanges[propertyName] = publicValue;
             }

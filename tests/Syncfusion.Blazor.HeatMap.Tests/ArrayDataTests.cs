@@ -30,5 +30,26 @@ namespace Syncfusion.Blazor.HeatMap.Tests
             Assert.Equal("Sales", cut.Find("text[id$='_HeatmapTitle']").TextContent);
             Assert.Contains("licence", cut.Find(".sf-license-notice").TextContent);
         }
+
+        [Fact]
+        public void XLabelsBuiltAnewOnEachRenderDrawOnce()
+        {
+            // Labels written inline in the tag: each render of the child content builds a new array with the same items.
+            // From the 20th render on, the same array is handed on, so a heatmap that redraws for each new array stops.
+            var renders = 0;
+            var lastLabels = new[] { "A", "B", "C" };
+            var cut = this.RenderHeatMap<int[,]>(p => p
+                .Add(h => h.DataSource, new[,] { { 1, 2 }, { 3, 4 }, { 5, 6 } })
+                .AddChildContent(builder =>
+                {
+                    builder.OpenComponent<HeatMapXAxis>(0);
+                    builder.AddAttribute(1, nameof(HeatMapXAxis.Labels), ++renders < 20 ? new[] { "A", "B", "C" } : lastLabels);
+                    builder.CloseComponent();
+                }));
+
+            Assert.True(renders < 20, $"The heatmap redrew {renders} times.");
+            Assert.Equal(6, Cells(cut).Count);
+            Assert.Equal(new[] { "A", "B", "C" }, Texts(cut, "_XAxis_Label"));
+        }
     }
 }
